@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ScrollControllerDock2 : MonoBehaviour {
+
+	private DataObjectScript DOS;
+
+	void Start ()
+	{
+	}
+
+	/// <summary>
+	/// Sets ship_no from the row's Key, which is the PlayerData index. If no Key child exists it
+	/// stays unchanged. Then the dock screen is refreshed and closed.
+	/// </summary>
+	public void choiceShipAction ()
+	{
+		DOS = FindObjectOfType<DataObjectScript> ();
+		int selectingShipNum = 0;
+		foreach (Transform district in gameObject.transform) {
+			if (district.name == "Key") {
+				//child is your child transform
+				Text text1 = district.transform.gameObject.GetComponent<Text> ();
+				selectingShipNum = int.Parse (text1.text);
+				DOS.ship_no = selectingShipNum;
+			}
+		}
+		FindObjectOfType<SpaceDock> ().dataRewrite ();
+		FindObjectOfType<SpaceDock> ().closePanel ();
+	}
+}
