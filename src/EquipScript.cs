@@ -8,6 +8,10 @@ using CodeStage.AntiCheat.ObscuredTypes;
 /// Handles cycling, unequipping, the type filter and the stat display, and saves after each change.
 /// </summary>
 public class EquipScript : MonoBehaviour {
+    //装備モード（DOS.equip_mode）
+    public const int MAIN_WEP = 0;
+    public const int SUB_WEP = 1;
+    public const int BURA_WEP = 2;
     DataObjectScript DOS;
     Text titleText;
     Text typeText;

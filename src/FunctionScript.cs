@@ -1053,6 +1053,11 @@ public class FunctionScript {
 		
 		return DOS;
 	}
+
+	//加点式収益：ゲームが保存したフランチャイズ段階（DOS.box_pirates2 の 1〜3）があるときだけ有効
+	public static bool chkFranchise() {
+		return (int)getDOS().box_pirates2 > 0;
+	}
 	
 	public static Aim getAIM() {
 		GameObject aim = GameObject.FindGameObjectWithTag("AIM");

@@ -842,6 +842,12 @@ public static string DOCK_TEAM = "所属：";
 //選択時の文字
 public static string DOCK_SET = "选择";
 
+//所持数上限の文字
+public static string ERROR_SHIP_CHK = "已达到配置上限";
+
+//加点式収益の文字
+public static string[] INCOME = new string[] { "0%", "1%", "2%", "3%", "4%", "5%", "6%", "7%", "8%", "9%", "10%", "11%", "12%", "13%", "14%", "15%", "16%", "17%", "18%", "19%", "20%" };
+
 //選択肢の文字列
 public static string[] DOCK_F_SET = new string[] { "隐藏", "显示"};
 

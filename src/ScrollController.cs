@@ -95,7 +95,7 @@ public class ScrollController : MonoBehaviour
         DOS = FindObjectOfType(typeof(DataObjectScript)) as DataObjectScript;
         // Finds numText under the "infoPanel" child of the EarthLib object. If none is found,
         // numText stays null and Update skips writing.
-        foreach (Transform child1 in FindObjectOfType(typeof(EarthLib)).transform)
+        foreach (Transform child1 in FindObjectOfType<EarthLib>().transform)
         {
             if (child1.name == "infoPanel")
             {
