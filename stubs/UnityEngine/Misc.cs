@@ -1,0 +1,121 @@
+// Stand-in for the smaller parts of the Unity engine: Color, Debug, Screen, Application, SystemInfo,
+// SleepTimeout, Input (the host sets the mouse button), Sprite (a blank placeholder), renderers,
+// Camera, Canvas, and the attributes the scripts carry.
+using System;
+
+namespace UnityEngine
+{
+	public struct Color
+	{
+		public float r, g, b, a;
+		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
+		public static Color white => new Color(1, 1, 1);
+		public static Color black => new Color(0, 0, 0);
+		public static Color red => new Color(1, 0, 0);
+		public static Color clear => new Color(0, 0, 0, 0);
+		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
+	}
+
+	public static class Debug
+	{
+		public static void Log(object message) => Console.Error.WriteLine(message);
+		public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
+		public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
+		public static void LogException(Exception ex) => Engine.LogException(ex);
+	}
+
+	public static class Screen
+	{
+		public static int width = 720, height = 1280;
+		public static int sleepTimeout = SleepTimeout.SystemSetting;
+	}
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1, SystemSetting = -2;
+	}
+
+	public static class Application
+	{
+		public static int targetFrameRate = -1;
+		/// <summary>Env var GAME_DATA_DIR, else a folder under the home directory.</summary>
+		public static string persistentDataPath
+		{
+			get
+			{
+				string dir = Environment.GetEnvironmentVariable("GAME_DATA_DIR");
+				if (string.IsNullOrEmpty(dir)) dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".game-save");
+				System.IO.Directory.CreateDirectory(dir);
+				return dir;
+			}
+		}
+	}
+
+	public static class SystemInfo
+	{
+		public static string operatingSystem => Environment.OSVersion.ToString();
+	}
+
+	public static class Input
+	{
+		static readonly bool[] held = new bool[3], before = new bool[3];
+		public static Vector3 mousePosition;
+		/// <summary>Presses or releases a mouse button (the host's "touch").</summary>
+		public static void SetMouseButton(int button, bool down) => held[button] = down;
+		public static bool GetMouseButton(int button) => held[button];
+		public static bool GetMouseButtonDown(int button) => held[button] && !before[button];
+		public static bool GetMouseButtonUp(int button) => !held[button] && before[button];
+		internal static void EndFrame() => Array.Copy(held, before, held.Length);
+	}
+
+	public class Sprite : Object
+	{
+		public Sprite() { name = "Sprite"; }
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		public int sortingOrder;
+	}
+
+	public class SpriteRenderer : Renderer
+	{
+		public Sprite sprite;
+		public Color color = Color.white;
+		public bool flipX, flipY;
+	}
+
+	public class TrailRenderer : Renderer
+	{
+		public float time = 5f, startWidth = 1f, endWidth = 1f;
+		public void Clear() { }
+	}
+
+	public class Camera : Behaviour
+	{
+		public float orthographicSize = 5f;
+		public static Camera main => FindObjectOfType<Camera>();
+		public Vector3 ScreenToWorldPoint(Vector3 p)
+		{
+			float unit = orthographicSize * 2f / Screen.height;
+			Vector3 c = transform.position;
+			return new Vector3(c.x + (p.x - Screen.width / 2f) * unit, c.y + (p.y - Screen.height / 2f) * unit, p.z);
+		}
+	}
+
+	public class Canvas : Behaviour { }
+}
+
+namespace UnityEngine.Advertisements
+{
+	// Imported by two scripts and never called; a type so that the namespace exists.
+	internal static class Advertisement { }
+}
+
+namespace UnityEngine.Audio
+{
+	// Imported by SettingScript1 and never called; a type so that the namespace exists.
+	public class AudioMixer : Object { }
+}

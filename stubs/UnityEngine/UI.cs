@@ -1,0 +1,172 @@
+// Stand-in for Unity's UI (UnityEngine.UI) and events (UnityEngine.Events): Text, Image, Button,
+// Slider, Toggle, InputField, ScrollRect. Nothing is drawn; the host reads Text.text and presses
+// Buttons. Listeners come from AddListener or from a scene file (the editor's persistent listeners).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine.Events;
+
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+	public delegate void UnityAction<T0>(T0 arg0);
+
+	public abstract class UnityEventBase
+	{
+		// A listener set in a scene file: a method on a component, with a fixed argument or (hasArg false)
+		// the event's own value when the method takes one.
+		internal class Persistent { public Object target; public MethodInfo method; public object arg; public bool hasArg; }
+		internal List<Persistent> persistent = new List<Persistent>();
+		internal void AddPersistent(Object target, MethodInfo method, object arg, bool hasArg) => persistent.Add(new Persistent { target = target, method = method, arg = arg, hasArg = hasArg });
+		internal void InvokePersistent(object[] value)
+		{
+			foreach (Persistent p in persistent.ToList())
+			{
+				if (p.target == null) continue;
+				object[] args = p.method.GetParameters().Length == 0 ? null : p.hasArg ? new[] { p.arg } : value;
+				try { p.method.Invoke(p.target, args); }
+				catch (TargetInvocationException ex) { Engine.LogException(ex.InnerException); }
+			}
+		}
+		internal UnityEventBase Copy(Dictionary<object, object> map)
+		{
+			var c = (UnityEventBase)MemberwiseClone();
+			c.persistent = persistent.Select(p => new Persistent { target = map.TryGetValue(p.target, out object n) ? (Object)n : p.target, method = p.method, arg = p.arg, hasArg = p.hasArg }).ToList();
+			c.CopyListeners();
+			return c;
+		}
+		internal abstract void CopyListeners();
+	}
+
+	public class UnityEvent : UnityEventBase
+	{
+		List<UnityAction> calls = new List<UnityAction>();
+		public void AddListener(UnityAction call) => calls.Add(call);
+		public void RemoveListener(UnityAction call) => calls.Remove(call);
+		public void RemoveAllListeners() => calls.Clear();
+		public void Invoke()
+		{
+			InvokePersistent(null);
+			foreach (UnityAction a in calls.ToList()) a();
+		}
+		internal override void CopyListeners() => calls = new List<UnityAction>(calls);
+	}
+
+	public class UnityEvent<T0> : UnityEventBase
+	{
+		List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
+		public void AddListener(UnityAction<T0> call) => calls.Add(call);
+		public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
+		public void RemoveAllListeners() => calls.Clear();
+		public void Invoke(T0 arg0)
+		{
+			InvokePersistent(new object[] { arg0 });
+			foreach (UnityAction<T0> a in calls.ToList()) a(arg0);
+		}
+		internal override void CopyListeners() => calls = new List<UnityAction<T0>>(calls);
+	}
+}
+
+namespace UnityEngine.EventSystems
+{
+	public class UIBehaviour : MonoBehaviour { }
+}
+
+namespace UnityEngine.UI
+{
+	using UnityEngine.EventSystems;
+
+	public class Graphic : UIBehaviour
+	{
+		public Color color = Color.white;
+		public RectTransform rectTransform => transform as RectTransform;
+	}
+
+	public class MaskableGraphic : Graphic { }
+
+	public class Text : MaskableGraphic
+	{
+		public string text = "";
+		public int fontSize = 14;
+	}
+
+	public class Image : MaskableGraphic
+	{
+		public Sprite sprite;
+		public float fillAmount = 1f;
+	}
+
+	public struct ColorBlock
+	{
+		public Color normalColor, highlightedColor, pressedColor, disabledColor;
+		public float colorMultiplier, fadeDuration;
+	}
+
+	public class Selectable : UIBehaviour
+	{
+		public bool interactable = true;
+		public ColorBlock colors = new ColorBlock { normalColor = Color.white, highlightedColor = Color.white, pressedColor = Color.white, disabledColor = Color.white, colorMultiplier = 1f, fadeDuration = 0.1f };
+		public bool IsInteractable() => interactable;
+	}
+
+	public class Button : Selectable
+	{
+		public class ButtonClickedEvent : UnityEvent { }
+		public ButtonClickedEvent onClick = new ButtonClickedEvent();
+	}
+
+	public class Slider : Selectable
+	{
+		public class SliderEvent : UnityEvent<float> { }
+		public SliderEvent onValueChanged = new SliderEvent();
+		public float minValue, maxValue = 1f;
+		public bool wholeNumbers;
+		float current;
+		public float value
+		{
+			get => current;
+			set
+			{
+				float v = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue);
+				if (v == current) return;
+				current = v;
+				onValueChanged.Invoke(v);
+			}
+		}
+	}
+
+	public class Toggle : Selectable
+	{
+		public class ToggleEvent : UnityEvent<bool> { }
+		public ToggleEvent onValueChanged = new ToggleEvent();
+		bool on;
+		public bool isOn
+		{
+			get => on;
+			set { if (on == value) return; on = value; onValueChanged.Invoke(value); }
+		}
+	}
+
+	public class InputField : Selectable
+	{
+		public class SubmitEvent : UnityEvent<string> { }
+		public class OnChangeEvent : UnityEvent<string> { }
+		public SubmitEvent onEndEdit = new SubmitEvent();
+		public OnChangeEvent onValueChanged = new OnChangeEvent();
+		public int characterLimit;
+		string content = "";
+		public string text
+		{
+			get => content;
+			set { value ??= ""; if (content == value) return; content = value; onValueChanged.Invoke(value); }
+		}
+	}
+
+	public class ScrollRect : UIBehaviour
+	{
+		public RectTransform content;
+		public bool horizontal = true, vertical = true;
+		public float verticalNormalizedPosition = 1f, horizontalNormalizedPosition;
+	}
+}
