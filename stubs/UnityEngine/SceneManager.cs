@@ -89,16 +89,21 @@ namespace UnityEngine.SceneManagement
 				{
 					if (t is List<object> group)
 					{
-						var c = new Comp { type = (string)group[0] };
-						c.resolved = FindType(c.type) ?? throw Fail(s, n.line, "unknown component type '" + c.type + "'");
-						foreach (string kv in group.Skip(1).Cast<string>())
+						// [Type field=value ... Type2 field=value ...]: a word without '=' starts the next component
+						Comp c = null;
+						foreach (string word in group.Cast<string>())
 						{
-							int eq = kv.IndexOf('=');
-							if (eq <= 0) throw Fail(s, n.line, "'" + kv + "' is not field=value");
-							c.values.Add((kv.Substring(0, eq), kv.Substring(eq + 1)));
+							int eq = word.IndexOf('=');
+							if (eq < 0)
+							{
+								c = new Comp { type = word };
+								c.resolved = FindType(word) ?? throw Fail(s, n.line, "unknown component type '" + word + "'");
+								n.comps.Add(c);
+								if (typeof(EventSystems.UIBehaviour).IsAssignableFrom(c.resolved) || c.resolved == typeof(Canvas) || c.resolved == typeof(RectTransform)) n.rect = true;
+							}
+							else if (c == null || eq == 0) throw Fail(s, n.line, "'" + word + "' is not field=value of a component");
+							else c.values.Add((word.Substring(0, eq), word.Substring(eq + 1)));
 						}
-						n.comps.Add(c);
-						if (typeof(EventSystems.UIBehaviour).IsAssignableFrom(c.resolved) || c.resolved == typeof(Canvas) || c.resolved == typeof(RectTransform)) n.rect = true;
 					}
 					else if ((string)t == "inactive") n.inactive = true;
 					else if ((string)t == "prefab") n.prefab = true;
