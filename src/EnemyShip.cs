@@ -3,7 +3,7 @@ using GokUtil.UpdateManager;
 
 /// <summary>
 /// Enemy ship (tag "Enemys"), built from its EnemyData row and scaled by DOS.enemy_level. It fires
-/// at the player's ships, takes hits from the player's shots and explosions (barrier first, then
+/// at the player's ships within fire_range, takes hits from the player's shots and explosions (barrier first, then
 /// armor), and at armor 0 explodes, is counted as a kill and drops items. The library uses the
 /// same class as the holder of the enemy pictures.
 /// </summary>
@@ -11,6 +11,7 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 	public Sprite[] EnemySpriteArray;
 	public int enemy_no = 0;
 	public bool isBoss = false;
+	public float fire_range = 6f;
 
 	public int armor = 1;
 	public int max_armor = 1;
@@ -140,7 +141,8 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 				target = playerShip.GetComponent<SpaceShip> ();
 			}
 		}
-		if (target == null) {
+		//射程外なら撃たない
+		if (target == null || Vector3.SqrMagnitude (target.transform.position - this.transform.position) > fire_range * fire_range) {
 			return;
 		}
 		// Enemy shots fly along -right, so the muzzle's right points away from the target.

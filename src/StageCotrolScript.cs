@@ -17,10 +17,10 @@ public class StageCotrolScript : MonoBehaviour {
 	private bool isBossCheck = false;
 	public float clear_time = 3f;
 
-	//当たり判定のあるレイヤーの組（他の組は当たらない）
+	//当たり判定のあるレイヤーの組（他の組は当たらない）。弾どうしは当たらない
 	private static string[][] hit_layers = new string[][] {
 		new string[]{ "Player", "Shot(Enemy)" }, new string[]{ "Player", "Explosion(Enemy)" }, new string[]{ "Player", "ItemBox" },
-		new string[]{ "Enemy", "Shot(Player)" }, new string[]{ "Enemy", "Explosion(Player)" }, new string[]{ "Shot(Player)", "Shot(Enemy)" }
+		new string[]{ "Enemy", "Shot(Player)" }, new string[]{ "Enemy", "Explosion(Player)" }
 	};
 
 	/// <summary>
