@@ -386,9 +386,8 @@ public class FunctionScript {
 	//ステータスポイント
 	public static int getStatusPoint(DataObjectScript DOS) {
 		int status_point = 0;
-		// Only keys 0 to Count - 1 are visited, so a status key at or above the entry count is not
-		// summed.
-		for(int i = 0; i < DOS.status_list.Count; i++) {
+		// Every job's status is summed, whatever its id.
+		foreach(int i in DOS.status_list.Keys) {
 			if(DOS.status_list.ContainsKey(i) && DOS.status_list[i] > 0) {
 				status_point += DOS.status_list[i];
 			}
