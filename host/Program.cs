@@ -15,9 +15,10 @@ public static class Program
 		return 0;
 	}
 
-	/// <summary>Loads Title, then runs the commands of input until "quit" or its end.</summary>
+	/// <summary>Starts afresh with Title, then runs the commands of input until "quit" or its end.</summary>
 	public static void Run(TextReader input, TextWriter output)
 	{
+		Engine.Reset();
 		Do("scene Title", output);
 		string line;
 		while ((line = input.ReadLine()) != null && line.Trim() != "quit")

@@ -17,7 +17,7 @@ namespace UnityEngine
 		static readonly Dictionary<(Type, string, int), MethodInfo> messages = new Dictionary<(Type, string, int), MethodInfo>();
 		static readonly List<KeyValuePair<string, string>> reports = new List<KeyValuePair<string, string>>();
 		internal static int suspended;
-		internal static event Action BeforeUpdate, AfterUpdate;
+		internal static event Action AfterUpdate;
 
 		/// <summary>Exceptions thrown by scripts; like the engine, the frame logs them and goes on.</summary>
 		public static readonly List<string> Errors = new List<string>();
@@ -37,11 +37,10 @@ namespace UnityEngine
 		{
 			SceneManagement.SceneManager.LoadPending();
 			Time.Advance();
-			Physics2D.Step();
-			BeforeUpdate?.Invoke();
 			var now = Live().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 			foreach (MonoBehaviour b in now)
 				if (b.live && !b.started) { b.started = true; Call(b, "Start"); }
+			Physics2D.Step();
 			foreach (MonoBehaviour b in now)
 				if (b.live && b.started) Call(b, "Update");
 			AfterUpdate?.Invoke();
@@ -60,6 +59,7 @@ namespace UnityEngine
 			foreach (GameObject g in objects.Where(g => g.transform.parentT == null).ToList()) DestroyNow(g);
 			objects.Clear(); doomed.Clear(); routines.Clear(); reports.Clear(); Errors.Clear();
 			SceneManagement.SceneManager.Clear();
+			Physics2D.Clear();
 			Time.timeScale = 1f;
 		}
 
@@ -143,13 +143,14 @@ namespace UnityEngine
 		{
 			if (c.done) return;
 			if (c.owner.destroyed || !c.owner.gameObject.alive) { Finish(c); return; }
-			if (c.waitFor is Coroutine inner && !inner.done) return;
+			if (c.frame == Time.frameCount || c.waitFor is Coroutine inner && !inner.done) return;
 			if (c.waitFor is float until && until > Time.time + 1e-4f) return;
 			Step(c);
 		}
 		static void Step(Coroutine c)
 		{
 			c.waitFor = null;
+			c.frame = Time.frameCount;
 			while (!c.done)
 			{
 				IEnumerator top = c.stack.Peek();

@@ -91,8 +91,14 @@ namespace UnityEngine
 		{
 			var found = new List<T>();
 			foreach (GameObject g in transform.Tree())
-				if (includeInactive || g.alive || (g == this && prefab)) found.AddRange(g.GetComponents<T>());
+				if (includeInactive || g.alive || (g == this && prefab) || ActiveUnder(g)) found.AddRange(g.GetComponents<T>());
 			return found.ToArray();
+		}
+		// Active from this object down to g: the game fills list rows while their panel is still hidden.
+		bool ActiveUnder(GameObject g)
+		{
+			for (; g != this; g = g.transform.parentT.gameObject) if (!g.active) return false;
+			return active;
 		}
 		public T GetComponentInParent<T>()
 		{
@@ -157,6 +163,7 @@ namespace UnityEngine
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal MonoBehaviour owner;
 		internal object waitFor;
+		internal int frame;
 		internal bool done;
 	}
 

@@ -49,6 +49,8 @@ namespace UnityEngine
 			else { ignored.Remove((layer1, layer2)); ignored.Remove((layer2, layer1)); }
 		}
 
+		internal static void Clear() => touching.Clear();
+
 		internal static void Step()
 		{
 			var live = Engine.Live().ToList();

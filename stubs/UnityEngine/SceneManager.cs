@@ -224,8 +224,9 @@ namespace UnityEngine.SceneManagement
 			throw new ArgumentException("no such field");
 		}
 
+		// A path with a space is quoted: onClick="Panel/Scroll View/Content":Type.Method
 		static GameObject Resolve(string path, List<GameObject> pool) =>
-			Engine.Find(path, pool) ?? throw new ArgumentException("no single object at '" + path + "'");
+			Engine.Find(Unquote(path), pool) ?? throw new ArgumentException("no single object at '" + path + "'");
 
 		static object Convert(string raw, Type t, List<GameObject> pool)
 		{
