@@ -1,0 +1,43 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Scene changes the scripts ask for by code (the other scene buttons are wired in the editor),
+/// and the banner hide of the game-over screen. Lives across scenes in the Title scene.
+/// </summary>
+public class SceneCotrol : MonoBehaviour {
+
+	static SceneCotrol instance;
+
+	void Awake () {
+		if (instance != null && instance != this) {
+			Destroy(gameObject);
+			return;
+		}
+		instance = this;
+		DontDestroyOnLoad(gameObject);
+	}
+
+	public void ToTitle () {
+		SceneManager.LoadScene("Title");
+	}
+
+	public void ToGameOver () {
+		SceneManager.LoadScene("GameOver");
+	}
+
+	public void ToCloudStatus () {
+		SceneManager.LoadScene("CloudStatus");
+	}
+
+	//戦闘指揮画面を戦闘の上に開く
+	public void ToBattleCommand (int command_id) {
+		FindObjectOfType<DataObjectScript>().command_id = command_id;
+		SceneManager.LoadScene("BattleCommand", LoadSceneMode.Additive);
+	}
+
+	//広告を全て隠す
+	public void adHideAll () {
+		FindObjectOfType<AdMobManager>().hideBanner();
+	}
+}
