@@ -1,0 +1,130 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+// The battle (issue 18): the jobs of the battle screen through the Battle scene as the host loads it.
+public class BattleTests
+{
+	static PlayerShip Player() => Object.FindObjectOfType<PlayerShip>();
+	static PlayerSubShipScript[] Escorts() => Object.FindObjectsOfType<PlayerSubShipScript>();
+
+	[Fact]
+	public void FiringKillsTheEnemiesCollectsTheDropsAndTheClearReturnsToEarth()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle");
+		int gold = DOS.gold;
+		TestScene.Click("Canvas/MButton");
+		TestScene.Click("Canvas/SButton");
+		TestScene.Click("Canvas/BButton");
+		Assert.True(Player().main_shot_r && Player().sub_shot_r && Player().barrage_shot_r);
+		Engine.Frames(900);
+		TestScene.Check();
+		Assert.Equal(3, (int)DOS.clear_defeat_num);
+		Assert.True(DOS.enemy_list[0] == 1 && DOS.stage_clear);
+		Assert.True(DOS.gold > gold);
+		Engine.Frames(240);
+		Assert.Equal("Earth", SceneManager.GetActiveScene().name);
+	}
+
+	[Fact]
+	public void RetreatLeavesForEarthAfterTheRunTimer()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle", d => d.dev_ship_list[0] = 1000);
+		TestScene.Click("Canvas/SpaceToEarth");
+		Assert.Equal(NameData.BATTLE_COMMENT[1], TestScene.Text("Canvas/CommentLine/Comment"));
+		Engine.Frames(300);
+		Assert.Equal(NameData.BATTLE_COMMENT[2], TestScene.Text("Canvas/CommentLine/Comment"));
+		Engine.Frames(200);
+		Assert.Equal("Earth", SceneManager.GetActiveScene().name);
+		Assert.False(DOS.stage_clear);
+	}
+
+	[Fact]
+	public void EscortsLaunchFightAndAPartnerLostIsGoneFromTheFleet()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle", d => { d.subship_no = 1; d.dev_ship_list[1] = 0; d.dev_ship_list[5] = 0; d.consortship_list[5] = 2; d.consortship_group_list[5] = 1; });
+		Assert.Equal(2, Escorts().Length);
+		Assert.Equal(new[] { 0, 2, 0 }, Player().init_subship_num);
+		Assert.All(Escorts(), e => Assert.Equal(2, e.subship_mode));
+		TestScene.Click("Canvas/HButton");
+		Engine.Frames(200);
+		Assert.Equal(3, Escorts().Length);
+		Assert.Equal(1, Player().current_sub_ship_out);
+
+		StageCotrolScript SCS = FunctionScript.getSCS();
+		Escorts().First(e => e.isPartnerShip == 1).playerEnd(0);
+		Engine.Frame();
+		Assert.Equal(1, DOS.consortship_list[5]);
+		Assert.Equal(1, SCS.coship_num);
+		Player().countSubship(false);
+		Assert.Equal(1, Player().current_subship_num[1]);
+	}
+
+	[Fact]
+	public void OrdersReachTheEscortGroups()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle", d => { d.dev_ship_list[5] = 0; d.consortship_list[5] = 1; d.earth_level = 10; d.setting_list[6] = 1; });
+		PlayerSubShipScript escort = Escorts().Single();
+		TestScene.Click("Canvas/CButton");
+		Assert.True(Player().move_set == 1 && escort.move_set == 1 && DOS.move_set == 1);
+		TestScene.Click("Canvas/StopButton");
+		Assert.True(Player().move_set == 5 && escort.move_set == 5);
+		DOS.consortship0_weapon_mode[0] = 1;
+		Player().setWeaponSubship(0, 0);
+		Assert.False(escort.main_shot_r);
+		Player().setTargetSubship(0, 3);
+		Assert.True(escort.target_obj == 3 && DOS.target0_obj == 3);
+	}
+
+	[Fact]
+	public void AutoTargetSpeedLockCameraZoomAndOwnKeypad()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle", d => { d.setting_list[14] = 1; d.chip_list[12] = 1; });
+		TestScene.Click("Canvas/AButton");
+		Assert.True(Player().isAutoMode);
+		Assert.Equal(NameData.AUTO_ARRAY[1], TestScene.Text("Canvas/AButton/Text"));
+		Assert.Equal("Boss", Player().targetShip.name);
+		TestScene.Click("Canvas/SpeedButton");
+		Assert.Equal(1.2f, Time.timeScale);
+		TestScene.Click("Canvas/LButton");
+		Assert.True(Object.FindObjectOfType<MouseDrag2>().isLock);
+		TestScene.Click("Canvas/OwnCameraButton");
+		Assert.Equal(Player().transform.position.x, Object.FindObjectOfType<MouseDrag2>().transform.position.x);
+		float size = TestScene.Get<Camera>("MainCamera").orthographicSize;
+		TestScene.Click("Canvas/ZoomInButton");
+		Assert.True(TestScene.Get<Camera>("MainCamera").orthographicSize == size - 1f && DOS.cameraSize == size - 1f);
+		TestScene.Click("Canvas/OwnButton", 3);
+		Assert.Equal(3, Player().move_set_own);
+		TestScene.Click("Canvas/MoveUpKey");
+		float y = Player().transform.position.y;
+		Engine.Frames(30);
+		Assert.True(Player().transform.position.y > y);
+	}
+
+	[Fact]
+	public void BarrierTakesAHitBeforeArmorAndTheWreckGoesToGameOverAfterFiveSeconds()
+	{
+		TestScene.Load("Battle");
+		PlayerShip player = Player();
+		int armor = player.armor;
+		GameObject shot = Pool.GetObjectPool(Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot).GetInstance();
+		shot.transform.position = player.transform.position;
+		shot.GetComponent<Shot1>().ShotStart(0, WeaponData.EnemyShotMode, 0, 0, 3 - 10, 0f, 0, 0f, 0, true, false, false, false, 0, 0f, 0);
+		Engine.Frame();
+		Assert.Equal(2, player.barrier);
+		Assert.Equal(armor, player.armor);
+		Engine.Frame();
+		shot.SetActive(true);
+		shot.transform.position = player.transform.position;
+		shot.GetComponent<Shot1>().ShotStart(0, WeaponData.EnemyShotMode, 0, 0, 1000, 0f, 0, 0f, 0, true, false, false, false, 0, 0f, 0);
+		Engine.Frame();
+		Assert.True(player.barrier == 0 && player.armor == 0);
+		GeneralFullCotroller end = Object.FindObjectOfType<GeneralFullCotroller>();
+		Assert.True(end.gameOver);
+		Engine.Frames(295);
+		Assert.Equal("Battle", SceneManager.GetActiveScene().name);
+		Engine.Frames(10);
+		Assert.Equal(0f, end.gameOverTime);
+	}
+}
