@@ -72,8 +72,20 @@ namespace UnityEngine
 			var all = pool.Where(g => !g.destroyed).ToList();
 			var starts = all.Where(g => g.transform.parentT == null && g.name == parts[0]).ToList();
 			if (starts.Count == 0) starts = all.Where(g => g.name == parts[0]).ToList();
-			var hits = starts.Select(g => parts.Length == 1 ? g.transform : g.transform.Find(parts[1])).Where(t => t != null).ToList();
+			var hits = starts.Select(g => parts.Length == 1 ? g.transform : Walk(g.transform, parts[1])).Where(t => t != null).ToList();
 			return hits.Count == 1 ? hits[0].gameObject : null;
+		}
+		// Like Transform.Find, but "Name#n" picks the n-th (from 0) of the children with that name: list rows share one.
+		static Transform Walk(Transform t, string path)
+		{
+			foreach (string part in path.Split('/'))
+			{
+				int hash = part.LastIndexOf('#');
+				string name = hash < 0 ? part : part.Substring(0, hash);
+				int n = hash < 0 ? 0 : int.Parse(part.Substring(hash + 1));
+				t = t?.children.Where(c => c.name == name && !c.gameObject.destroyed).ElementAtOrDefault(n);
+			}
+			return t;
 		}
 		public static string PathOf(GameObject g) => g.transform.parentT == null ? g.name : PathOf(g.transform.parentT.gameObject) + "/" + g.name;
 
