@@ -44,8 +44,9 @@ namespace UnityEngine
 		static readonly JsonSerializerOptions options = new JsonSerializerOptions { IncludeFields = true };
 		public static string ToJson(object obj) => JsonSerializer.Serialize(obj, obj.GetType(), options);
 		public static string ToJson(object obj, bool prettyPrint) => JsonSerializer.Serialize(obj, obj.GetType(), new JsonSerializerOptions(options) { WriteIndented = prettyPrint });
-		public static T FromJson<T>(string json) => JsonSerializer.Deserialize<T>(json, options);
-		public static object FromJson(string json, Type type) => JsonSerializer.Deserialize(json, type, options);
+		/// <summary>An empty text gives null, as in the engine.</summary>
+		public static T FromJson<T>(string json) => string.IsNullOrEmpty(json) ? default : JsonSerializer.Deserialize<T>(json, options);
+		public static object FromJson(string json, Type type) => string.IsNullOrEmpty(json) ? null : JsonSerializer.Deserialize(json, type, options);
 	}
 
 	public class WWWForm
