@@ -125,6 +125,7 @@ public class BattleTests
 		Engine.Frames(295);
 		Assert.Equal("Battle", SceneManager.GetActiveScene().name);
 		Engine.Frames(10);
-		Assert.Equal(0f, end.gameOverTime);
+		Assert.Equal("GameOver", SceneManager.GetActiveScene().name);
+		Assert.Equal(NameData.GAME_OVER, TestScene.Text("Canvas/GameOver/Title"));
 	}
 }
