@@ -154,7 +154,7 @@ public class SpaceDock : MonoBehaviour {
     }
 
     void openPanel(GameObject prefab) {
-        if (equip_open) { return; }
+        if (equipPanel != null) { return; }
         equipPanel = Instantiate(prefab);
         equipPanel.transform.SetParent(transform.parent, false);
         equipPanel.SetActive(true);
