@@ -164,9 +164,9 @@ public class DataObjectScript : MonoBehaviour {
 	public Dictionary<int, int> ship_type_list = new Dictionary<int, int>();
 	public Dictionary<int, int> consortshiptype_list_temp = new Dictionary<int, int>();
 	public int[] consortshiptype_array = new int[NameData.SHIP_TYPE.Length];
-	//絞り込み (1 = 非表示)
-	public List<int> weapon_type_out_list = new List<int>(new int[NameData.WEAPON_TYPE.Length]);
-	public List<int> ship_type_out_list = new List<int>(new int[NameData.SHIP_TYPE.Length]);
+	//絞り込み (1 = 表示, NameData.DOCK_F_SET)
+	public List<int> weapon_type_out_list = new List<int>(System.Linq.Enumerable.Repeat(1, NameData.WEAPON_TYPE.Length));
+	public List<int> ship_type_out_list = new List<int>(System.Linq.Enumerable.Repeat(1, NameData.SHIP_TYPE.Length));
 	//プリセット (20件)
 	public List<string> ship_set_list1 = newSetList(string.Empty);
 	public List<string> ship_set_list2 = newSetList(string.Empty);

@@ -115,7 +115,7 @@ public class FunctionScriptTests
 		Assert.False(FunctionScript.getSubShipTypeSameCheckS(DOS, new[] { 4 }));
 
 		// the lists keep the current ship and the ships of a type flagged 1
-		DOS.ship_type_out_list[4] = 1;
+		for (int i = 0; i < DOS.ship_type_out_list.Count; i++) DOS.ship_type_out_list[i] = i == 4 ? 1 : 0;
 		DOS.consortship_no = 5;
 		Assert.Equal(new[] { 7, 5 }, FunctionScript.getConsortShipHaveList(DOS).Keys);
 		DOS.ship_list = new Dictionary<int, int> { { 0, 1 }, { 3, 1 }, { 7, 1 } };
