@@ -29,8 +29,12 @@ public static class Program
 	{
 		string[] words = line.Split(' ', 2);
 		string rest = words.Length > 1 ? words[1].Trim() : "";
-		string[] pathAndValue = rest.Split(' ', 2);
-		string value = pathAndValue.Length > 1 ? pathAndValue[1] : "";
+		// a path may hold spaces ("Scroll View"): the value follows the longest start of the line that names an object
+		int cut = rest.Length;
+		while (cut > 0 && Engine.Find(rest.Substring(0, cut)) == null) cut = rest.LastIndexOf(' ', cut - 1);
+		if (cut <= 0) cut = rest.IndexOf(' ') < 0 ? rest.Length : rest.IndexOf(' ');
+		string[] pathAndValue = { rest.Substring(0, cut), rest.Substring(cut).Trim() };
+		string value = pathAndValue[1];
 		try
 		{
 			switch (words[0])
