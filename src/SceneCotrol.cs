@@ -36,6 +36,11 @@ public class SceneCotrol : MonoBehaviour {
 		SceneManager.LoadScene("BattleCommand", LoadSceneMode.Additive);
 	}
 
+	//戦闘指揮画面を閉じて戦闘に戻る
+	public void CloseBattleCommand () {
+		SceneManager.UnloadSceneAsync("BattleCommand");
+	}
+
 	//広告を全て隠す
 	public void adHideAll () {
 		FindObjectOfType<AdMobManager>().hideBanner();

@@ -1,7 +1,8 @@
 // Stand-in for UnityEngine.SceneManagement: LoadScene reads Scenes/<name>.txt next to the assemblies (the
 // plain layout format of the project's PLAN: one object a line, two spaces of indent per level, components
 // in brackets with inspector values) and builds it at the start of the next frame. Objects kept with
-// DontDestroyOnLoad survive a single load. A wrong type, path or field fails with file and line.
+// DontDestroyOnLoad survive a single load; UnloadSceneAsync removes what an additive load built. A wrong type,
+// path or field fails with file and line.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,11 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine.Events;
+
+namespace UnityEngine
+{
+	public class AsyncOperation : YieldInstruction { }
+}
 
 namespace UnityEngine.SceneManagement
 {
@@ -35,6 +41,7 @@ namespace UnityEngine.SceneManagement
 		static readonly List<(Parsed scene, LoadSceneMode mode)> pending = new List<(Parsed, LoadSceneMode)>();
 		static readonly Dictionary<string, Type> types = new Dictionary<string, Type>();
 		static string active = "";
+		static readonly Dictionary<string, List<GameObject>> roots = new Dictionary<string, List<GameObject>>();
 
 		public static Scene GetActiveScene() => new Scene { name = active };
 
@@ -46,7 +53,14 @@ namespace UnityEngine.SceneManagement
 			pending.Add((Parse(sceneName, file), mode));
 		}
 
-		internal static void Clear() { pending.Clear(); active = ""; }
+		/// <summary>Destroys, at the end of the frame, the objects that a load of the scene built.</summary>
+		public static AsyncOperation UnloadSceneAsync(string sceneName)
+		{
+			if (roots.Remove(sceneName, out List<GameObject> built)) built.ForEach(g => Object.Destroy(g));
+			return new AsyncOperation();
+		}
+
+		internal static void Clear() { pending.Clear(); roots.Clear(); active = ""; }
 
 		internal static void LoadPending()
 		{
@@ -58,6 +72,7 @@ namespace UnityEngine.SceneManagement
 				{
 					foreach (GameObject g in Engine.objects.Where(g => g.transform.parentT == null && !g.keep).ToList()) Engine.DestroyNow(g);
 					active = scene.name;
+					roots.Clear();
 				}
 				Build(scene);
 			}
@@ -203,6 +218,7 @@ namespace UnityEngine.SceneManagement
 				}
 			}
 			finally { Engine.suspended--; }
+			roots[s.name] = s.nodes.Where(n => n.parent == null).Select(n => n.go).ToList();
 			foreach (Node n in s.nodes.Where(n => n.parent == null)) Engine.Activate(n.go);
 		}
 
