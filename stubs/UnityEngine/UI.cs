@@ -155,11 +155,13 @@ namespace UnityEngine.UI
 		public SubmitEvent onEndEdit = new SubmitEvent();
 		public OnChangeEvent onValueChanged = new OnChangeEvent();
 		public int characterLimit;
+		/// <summary>The Text that shows what is typed.</summary>
+		public Text textComponent;
 		string content = "";
 		public string text
 		{
 			get => content;
-			set { value ??= ""; if (content == value) return; content = value; onValueChanged.Invoke(value); }
+			set { value ??= ""; if (content == value) return; content = value; if (textComponent != null) textComponent.text = value; onValueChanged.Invoke(value); }
 		}
 	}
 
