@@ -41,6 +41,12 @@ public class SceneCotrol : MonoBehaviour {
 		SceneManager.UnloadSceneAsync("BattleCommand");
 	}
 
+	//ヘルプ画面を開く（画面ごとの項目 help_id）
+	public void ToHelp (int help_id) {
+		FindObjectOfType<DataObjectScript>().help_id = help_id;
+		SceneManager.LoadScene("Help");
+	}
+
 	//広告を全て隠す
 	public void adHideAll () {
 		FindObjectOfType<AdMobManager>().hideBanner();

@@ -57,9 +57,10 @@ public class GameOverTests
 	}
 
 	[Fact]
-	public void HelpShowsTheTopicAndPagesWithinItsBounds()
+	public void HelpFromTheDockShowsItsTopicAndPagesWithinItsBounds()
 	{
-		TestScene.Load("Help", d => d.help_id = 3);
+		TestScene.Load("Dock");
+		TestScene.Click("Canvas/HelpButton");
 		const string P = "Canvas/Help/HelpPanel/";
 		Assert.Equal(NameData.HELP_TITLE[3][0], TestScene.Text(P + "HelpTitle"));
 		Assert.Equal("1" + NameData.SRASH + "6", TestScene.Text(P + "HelpNum"));
