@@ -136,10 +136,8 @@ public class SpaceBase : MonoBehaviour {
     /// Moves the selected model to the next group (0 to 2).
     /// </summary>
     public void changeTeam() {
-        int group_no = 0;
-        if (DOS.consortship_group_list.ContainsKey(DOS.consortship_no)) {
-            group_no = DOS.consortship_group_list[DOS.consortship_no];
-        }
+        int group_no;
+        DOS.consortship_group_list.TryGetValue(DOS.consortship_no, out group_no);
         DOS.consortship_group_list[DOS.consortship_no] = (group_no + 1) % NameData.GROUP.Length;
         dataRewrite();
     }
@@ -148,26 +146,12 @@ public class SpaceBase : MonoBehaviour {
     /// Steps through the unlocked models that the ship-type filter lets through.
     /// </summary>
     public void NextShip() {
-        var shipList = FunctionScript.getConsortShipHaveList(DOS);
-        int[] sort_list = new int[shipList.Count];
-        shipList.Keys.CopyTo(sort_list, 0);
-        System.Array.Sort(sort_list);
-        int n = System.Array.IndexOf(sort_list, (int)DOS.consortship_no);
-        if (n >= 0) {
-            DOS.consortship_no = sort_list[(n + 1) % sort_list.Length];
-        }
+        DOS.consortship_no = SpaceDock.stepShip(FunctionScript.getConsortShipHaveList(DOS), DOS.consortship_no, 1);
         dataRewrite();
     }
 
     public void PreShip() {
-        var shipList = FunctionScript.getConsortShipHaveList(DOS);
-        int[] sort_list = new int[shipList.Count];
-        shipList.Keys.CopyTo(sort_list, 0);
-        System.Array.Sort(sort_list);
-        int n = System.Array.IndexOf(sort_list, (int)DOS.consortship_no);
-        if (n >= 0) {
-            DOS.consortship_no = sort_list[(n + sort_list.Length - 1) % sort_list.Length];
-        }
+        DOS.consortship_no = SpaceDock.stepShip(FunctionScript.getConsortShipHaveList(DOS), DOS.consortship_no, -1);
         dataRewrite();
     }
 
@@ -258,10 +242,8 @@ public class SpaceBase : MonoBehaviour {
                 costText.text = NameData.ERROR_SHIP_CHK;
             }
         }
-        int group_no = 0;
-        if (DOS.consortship_group_list.ContainsKey(ship_no)) {
-            group_no = DOS.consortship_group_list[ship_no];
-        }
+        int group_no;
+        DOS.consortship_group_list.TryGetValue(ship_no, out group_no);
         teamText.text = NameData.DOCK_TEAM + NameData.GROUP[group_no];
         allNumText.text = NameData.DOCK_ALLNUM + FunctionScript.getConsrtShipCount(DOS);
         goldText.text = NameData.GOLD_S + FunctionScript.changeNumberToS((int)DOS.gold);

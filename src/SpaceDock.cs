@@ -166,27 +166,25 @@ public class SpaceDock : MonoBehaviour {
     /// NextEquip.
     /// </summary>
     public void NextShip() {
-        var shipList = FunctionScript.getShipHaveList(DOS);
-        int[] sort_list = new int[shipList.Count];
-        shipList.Keys.CopyTo(sort_list, 0);
-        System.Array.Sort(sort_list);
-        int n = System.Array.IndexOf(sort_list, (int)DOS.ship_no);
-        if (n >= 0) {
-            DOS.ship_no = sort_list[(n + 1) % sort_list.Length];
-        }
+        DOS.ship_no = stepShip(FunctionScript.getShipHaveList(DOS), DOS.ship_no, 1);
         dataRewrite();
     }
 
     public void PreShip() {
-        var shipList = FunctionScript.getShipHaveList(DOS);
+        DOS.ship_no = stepShip(FunctionScript.getShipHaveList(DOS), DOS.ship_no, -1);
+        dataRewrite();
+    }
+
+    //番号順で次(step 1)か前(-1)の船、リストにない船はそのまま(駐留基地も使う)
+    public static int stepShip(Dictionary<int, int> shipList, int ship_no, int step) {
         int[] sort_list = new int[shipList.Count];
         shipList.Keys.CopyTo(sort_list, 0);
         System.Array.Sort(sort_list);
-        int n = System.Array.IndexOf(sort_list, (int)DOS.ship_no);
-        if (n >= 0) {
-            DOS.ship_no = sort_list[(n + sort_list.Length - 1) % sort_list.Length];
+        int n = System.Array.IndexOf(sort_list, ship_no);
+        if (n < 0) {
+            return ship_no;
         }
-        dataRewrite();
+        return sort_list[(n + sort_list.Length + step) % sort_list.Length];
     }
 
     /// <summary>
