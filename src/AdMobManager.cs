@@ -7,24 +7,16 @@ using UnityEngine;
 public class AdMobManager : MonoBehaviour {
 
 	static AdMobManager instance;
-	public bool isBannerShown = false;
 
 	void Awake () {
-		if (instance != null && instance != this) {
-			Destroy(gameObject);
-			return;
-		}
-		instance = this;
-		DontDestroyOnLoad(gameObject);
+		SceneCotrol.keepOne(this, ref instance);
 	}
 
 	public void showBanner () {
-		isBannerShown = true;
 		Engine.Report("banner", "shown");
 	}
 
 	public void hideBanner () {
-		isBannerShown = false;
 		Engine.Report("banner", "hidden");
 	}
 }

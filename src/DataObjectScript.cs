@@ -185,12 +185,9 @@ public class DataObjectScript : MonoBehaviour {
 	}
 
 	void Awake () {
-		if (instance != null && instance != this) {
-			Destroy(gameObject);
+		if (!SceneCotrol.keepOne(this, ref instance)) {
 			return;
 		}
-		instance = this;
-		DontDestroyOnLoad(gameObject);
 		new_game_data = toJson();
 		//ロード
 		if (PlayerPrefs.HasKey(SAVE_KEY)) {

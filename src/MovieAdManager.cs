@@ -10,12 +10,7 @@ public class MovieAdManager : SingletonMonoBehaviour<MovieAdManager> {
 	static MovieAdManager keep;
 
 	void Awake () {
-		if (keep != null && keep != this) {
-			Destroy(gameObject);
-			return;
-		}
-		keep = this;
-		DontDestroyOnLoad(gameObject);
+		SceneCotrol.keepOne(this, ref keep);
 	}
 
 	public bool CanPlay () {

@@ -10,12 +10,18 @@ public class SceneCotrol : MonoBehaviour {
 	static SceneCotrol instance;
 
 	void Awake () {
-		if (instance != null && instance != this) {
-			Destroy(gameObject);
-			return;
+		keepOne(this, ref instance);
+	}
+
+	//シーンをまたいで残す。二つ目は自分を破棄して false を返す
+	public static bool keepOne<T> (T self, ref T kept) where T : MonoBehaviour {
+		if (kept != null && kept != self) {
+			Destroy(self.gameObject);
+			return false;
 		}
-		instance = this;
-		DontDestroyOnLoad(gameObject);
+		kept = self;
+		DontDestroyOnLoad(self.gameObject);
+		return true;
 	}
 
 	public void ToTitle () {

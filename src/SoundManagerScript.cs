@@ -21,12 +21,9 @@ public class SoundManagerScript : SingletonMonoBehaviour<SoundManagerScript> {
 	static SoundManagerScript keep;
 
 	void Awake () {
-		if (keep != null && keep != this) {
-			Destroy(gameObject);
+		if (!SceneCotrol.keepOne(this, ref keep)) {
 			return;
 		}
-		keep = this;
-		DontDestroyOnLoad(gameObject);
 		AudioSource[] sources = GetComponentsInChildren<AudioSource>();
 		bgmSource = sources[0];
 		seSource = sources[1];
