@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// Static table of enemy ships, shared by every caller; all values are stored as strings. The
 /// original rows are lost: these are placeholder rows, one per enemy number 0 to 407 that
@@ -10,18 +12,9 @@ public static class EnemyData
 	/// 16 columns: 0 number, 1 EnemySpriteArray index, 2 name, 3 size code, 5 armor, 10/11/12 main,
 	/// sub and barrage weapon ids, 13 generator id, 15 the player_data row of its blueprint.
 	/// </summary>
-	public static string[][] enemy_data = makeEnemyData(408);
-
-	static string[][] makeEnemyData(int count)
-	{
-		string[][] data = new string[count][];
-		for (int i = 0; i < count; i++) {
-			data[i] = new string[] {
-				// no         sprite name        size  -    armor
-				i.ToString(), "0",   "敌舰" + i, "32", "0", (50 + 10 * i).ToString(), "0", "0", "0", "0",
-				// main                   sub                      barrage                 generator                -    blueprint
-				(i % 155).ToString(), (i % 112).ToString(), (i % 65).ToString(), (i % 110).ToString(), "0", (i % 160).ToString() };
-		}
-		return data;
-	}
+	public static string[][] enemy_data = Enumerable.Range(0, 408).Select(i => new string[] {
+		// no         sprite name        size  -    armor
+		i.ToString(), "0",   "敌舰" + i, "32", "0", (50 + 10 * i).ToString(), "0", "0", "0", "0",
+		// main                   sub                      barrage                 generator                -    blueprint
+		(i % 155).ToString(), (i % 112).ToString(), (i % 65).ToString(), (i % 110).ToString(), "0", (i % 160).ToString() }).ToArray();
 }

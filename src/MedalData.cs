@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// Static table of medals (titles), shared by every caller; all values are stored as strings. The
 /// original rows are lost: these are placeholder rows, one per medal id 0 to 71 that
@@ -9,15 +11,7 @@ public static class MedalData
 	/// 5 columns: 0 medal id (key of DOS.medal_list), 1 MedalSpriteArray index, 2 display group
 	/// (0 to 98), 3 condition text, 4 title.
 	/// </summary>
-	public static string[][] medal_data = makeMedalData(72);
-
-	static string[][] makeMedalData(int count)
-	{
-		string[][] data = new string[count][];
-		for (int i = 0; i < count; i++) {
-			// id          sprite group               condition     title
-			data[i] = new string[] { i.ToString(), "0", (i / 10).ToString(), "条件" + i, "称号" + i };
-		}
-		return data;
-	}
+	public static string[][] medal_data = Enumerable.Range(0, 72).Select(i => new string[] {
+		// id          sprite group               condition     title
+		i.ToString(), "0", (i / 10).ToString(), "条件" + i, "称号" + i }).ToArray();
 }

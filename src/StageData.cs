@@ -1,3 +1,5 @@
+using System.Linq;
+
 /// <summary>
 /// The battle stage's bounds and scroll speeds, and the area, stage and background-item tables,
 /// shared by every caller; all table values are stored as strings and parsed by whoever reads them.
@@ -29,34 +31,16 @@ public static class StageData
 	/// 3 enemy description, 5 StageSpriteArray index, 8 resource reward for a rewarded movie, 15
 	/// area kind (6 = the bombing ranges 41, 44 and 49: no game-over count, no retreat).
 	/// </summary>
-	public static string[][] area_data = makeAreaData(50);
-
-	static string[][] makeAreaData(int count)
-	{
-		string[][] data = new string[count][];
-		for (int i = 0; i < count; i++) {
-			string kind = (i == 41 || i == 44 || i == 49) ? "6" : "0";
-			// no           name        -    enemy             -    sprite -    -    reward
-			data[i] = new string[] { i.ToString(), "区域" + i, "0", "敌舰队" + i, "0", "0", "0", "0", (10 * (i + 1)).ToString(),
-				"0", "0", "0", "0", "0", "0", kind };
-		}
-		return data;
-	}
+	public static string[][] area_data = Enumerable.Range(0, 50).Select(i => new string[] {
+		// no          name        -    enemy             -    sprite -    -    reward
+		i.ToString(), "区域" + i, "0", "敌舰队" + i, "0", "0", "0", "0", (10 * (i + 1)).ToString(),
+		"0", "0", "0", "0", "0", "0", (i == 41 || i == 44 || i == 49) ? "6" : "0" }).ToArray();
 
 	/// <summary>
 	/// One row per stage number (DOS.stage_number); column 1 is the area the stage starts in.
 	/// Stage i starts in area i.
 	/// </summary>
-	public static string[][] stage_data = makeStageData(50);
-
-	static string[][] makeStageData(int count)
-	{
-		string[][] data = new string[count][];
-		for (int i = 0; i < count; i++) {
-			data[i] = new string[] { i.ToString(), i.ToString() };
-		}
-		return data;
-	}
+	public static string[][] stage_data = Enumerable.Range(0, 50).Select(i => new string[] { i.ToString(), i.ToString() }).ToArray();
 
 	/// <summary>
 	/// Background items, by position: 1 sprite index, 2 side push (×-20), 3/4 min/max size, 5 1 for
@@ -75,13 +59,6 @@ public static class StageData
 	/// </summary>
 	public static string[] getAreaData(int area_no)
 	{
-		string[] rt = new string[99];
-		for (int i = 0; i < area_data.Length; i++) {
-			if (int.Parse(area_data[i][0]) == area_no) {
-				area_data[i].CopyTo(rt, 0);
-				break;
-			}
-		}
-		return rt;
+		return WeaponData.getRow(area_data, area_no);
 	}
 }

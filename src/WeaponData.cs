@@ -37,45 +37,41 @@ public static class WeaponData
 		string[] reload = { "2", "0.5", "3" };
 		string[] shot_num = { "1", "1", "3" };
 		string[] ammo = { "0", "0", "30" };
-		string[][] data = new string[count][];
-		for (int n = 0; n < count; n++) {
-			data[n] = new string[] {
-				// no      sprite  name              huge        speed        time   power
-				n.ToString(), "0", name[code] + n, huge[code], speed[code], "2", (10 + 2 * n).ToString(),
-				// penetrate homing        reload        sanpu shot_num        bomb  bomb_time
-				"1",         homing[code], reload[code], "5",  shot_num[code], "-1", "0",
-				// type                                       weight                              -   trail need_E ammo
-				types[code][n % types[code].Length].ToString(), (2 + 8 / (code + 1) + n / 10).ToString(), "0", "0", "0", ammo[code],
-				// heat electro dev_type        dev_no                         dev_num            gold                       SE   multi
-				"0",   "0",    code.ToString(), (n > 0 ? n - 1 : 0).ToString(), (n > 0 ? "1" : "0"), (100 * (n + 1)).ToString(), "0", "-1"};
-		}
-		return data;
+		return Enumerable.Range(0, count).Select(n => new string[] {
+			// no      sprite  name              huge        speed        time   power
+			n.ToString(), "0", name[code] + n, huge[code], speed[code], "2", (10 + 2 * n).ToString(),
+			// penetrate homing        reload        sanpu shot_num        bomb  bomb_time
+			"1",         homing[code], reload[code], "5",  shot_num[code], "-1", "0",
+			// type                                       weight                              -   trail need_E ammo
+			types[code][n % types[code].Length].ToString(), (2 + 8 / (code + 1) + n / 10).ToString(), "0", "0", "0", ammo[code],
+			// heat electro dev_type        dev_no                         dev_num            gold                       SE   multi
+			"0",   "0",    code.ToString(), (n > 0 ? n - 1 : 0).ToString(), (n > 0 ? "1" : "0"), (100 * (n + 1)).ToString(), "0", "-1"}).ToArray();
 	}
 
 	public static string[] getWeaponDataMain(int weapon_no)
 	{
-		return getWeaponData(weapon_data_main, weapon_no);
+		return getRow(weapon_data_main, weapon_no);
 	}
 
 	public static string[] getWeaponDataSub(int weapon_no)
 	{
-		return getWeaponData(weapon_data_sub, weapon_no);
+		return getRow(weapon_data_sub, weapon_no);
 	}
 
 	public static string[] getWeaponDataBarrage(int weapon_no)
 	{
-		return getWeaponData(weapon_data_barrage, weapon_no);
+		return getRow(weapon_data_barrage, weapon_no);
 	}
 
 	/// <summary>
-	/// Returns a copy of the row whose column 0 equals weapon_no in 99 slots; when no row matches
-	/// (e.g. -1 for no weapon), every slot is null.
+	/// Returns a copy of the row of a table (also the area, class and job tables) whose column 0
+	/// equals no in 99 slots; when no row matches (e.g. -1 for no weapon), every slot is null.
 	/// </summary>
-	static string[] getWeaponData(string[][] table, int weapon_no)
+	public static string[] getRow(string[][] table, int no)
 	{
 		string[] rt = new string[99];
 		for (int i = 0; i < table.Length; i++) {
-			if (int.Parse(table[i][0]) == weapon_no) {
+			if (int.Parse(table[i][0]) == no) {
 				table[i].CopyTo(rt, 0);
 				break;
 			}
