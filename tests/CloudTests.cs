@@ -37,9 +37,9 @@ public class CloudTests
 		TestScene.Check();
 	}
 
-	static DataObjectScript Saved(string scene, string name, string pass)
+	static DataObjectScript Saved(string scene, string name, string pass, System.Action<DataObjectScript> setup = null)
 	{
-		DataObjectScript DOS = TestScene.Load(scene, d => d.user_name = name);
+		DataObjectScript DOS = TestScene.Load(scene, d => { d.user_name = name; setup?.Invoke(d); });
 		if (pass != null) TestScene.Type(P + "InputPass", pass);
 		Send(scene == "Cloud" ? "SendDataButton" : "SendSaveDataButton");
 		return DOS;
@@ -151,9 +151,7 @@ public class CloudTests
 	[Fact]
 	public void CloudSaveLoadsOnceOnAnotherGameAfterTheSecondPress()
 	{
-		DataObjectScript DOS = TestScene.Load("CloudSave", d => { d.user_name = "Saver"; d.gold = 777; });
-		TestScene.Type(P + "InputPass", "secret");
-		Send("SendSaveDataButton");
+		DataObjectScript DOS = Saved("CloudSave", "Saver", "secret", d => d.gold = 777);
 		string id = DOS.user_id.ToString();
 		Assert.Equal("secret", DOS.user_password);
 
@@ -170,21 +168,16 @@ public class CloudTests
 		Assert.Equal(Cloud(1, 15), Comment("CommentLoad"));
 		Assert.False(TestScene.Shown(P + "LoadYesButton"));
 		Assert.Equal(777, (int)TestScene.Restart("CloudLoad").gold);
-		Assert.Equal("Saver", FindDOS().user_name);
+		Assert.Equal("Saver", Object.FindObjectOfType<DataObjectScript>().user_name);
 		LookUp(id, "Saver", "secret");                       // consumed until saved again
 		Assert.Equal(Cloud(1, 12), Comment("CommentLoad"));
 	}
 
-	static DataObjectScript FindDOS() => Object.FindObjectOfType<DataObjectScript>();
-
 	[Fact]
 	public void ASaveFromANewerVersionIsRefused()
 	{
-		DataObjectScript DOS = TestScene.Load("CloudSave", d => { d.user_name = "Future"; d.float_ver = 2f; });
-		TestScene.Type(P + "InputPass", "secret");
-		Send("SendSaveDataButton");
-		string id = DOS.user_id.ToString();
-		DOS = TestScene.Load("CloudLoad");
+		string id = Saved("CloudSave", "Future", "secret", d => d.float_ver = 2f).user_id.ToString();
+		DataObjectScript DOS = TestScene.Load("CloudLoad");
 		LookUp(id, "Future", "secret");
 		Assert.Equal(Cloud(1, 17), Comment("CommentLoad"));
 		Assert.False(TestScene.Shown(P + "LoadYesButton"));

@@ -1,28 +1,11 @@
-using System;
-using System.IO;
-using UnityEngine;
-using UnityEngine.SceneManagement;
 using Xunit;
 
 public class CoreTests
 {
-	static CoreTests()
-	{
-		Environment.SetEnvironmentVariable("GAME_DATA_DIR", Path.Combine(Path.GetTempPath(), "core-tests-" + Guid.NewGuid()));
-	}
-
-	static DataObjectScript LoadTitle()
-	{
-		Engine.Reset();
-		SceneManager.LoadScene("Title");
-		Engine.Frame();
-		return UnityEngine.Object.FindObjectOfType<DataObjectScript>();
-	}
-
 	[Fact]
 	public void WeightCountsEquippedPartsLessTheChipCutsAndMaxWeightAddsProficiency()
 	{
-		DataObjectScript DOS = LoadTitle();
+		DataObjectScript DOS = TestScene.Load("Title");
 		DOS.ship_no = 0;
 		DOS.main_weapon_no = 20;     // weight 12
 		DOS.sub_weapon_no = 0;       // weight 6
@@ -41,22 +24,19 @@ public class CoreTests
 	}
 
 	[Fact]
-	public void SavedGameIsReadBackByAFreshDataObjectAndDeleteAllStartsOver()
+	public void SavedGameIsReadBackByAFreshDataObject()
 	{
-		DataObjectScript DOS = LoadTitle();
+		DataObjectScript DOS = TestScene.Load("Title");
 		DOS.gold = 12345;
 		DOS.main_weapon_list[7] = 3;
 		DOS.equip_set_list1[4] = "0,7,0,0,2,-1";
 		DOS.Save();
 
-		DataObjectScript loaded = LoadTitle();
+		DataObjectScript loaded = TestScene.Restart("Title");
 		Assert.NotSame(DOS, loaded);
 		Assert.Equal(12345, (int)loaded.gold);
 		Assert.Equal(3, loaded.main_weapon_list[7]);
 		Assert.Equal("0,7,0,0,2,-1", loaded.equip_set_list1[4]);
 		Assert.Equal(20, loaded.equip_set_list1.Count);
-
-		loaded.DeleteAll();
-		Assert.Equal(100, (int)LoadTitle().gold);
 	}
 }

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The weapons factory (EarthFactryScript with ScrollControllerFactory and its row script) as the host loads it.
@@ -8,7 +7,7 @@ public class FactoryTests
 	const string F = "Canvas/EarthFactry/";
 	const string Rows = F + "infoPanel/Scroll View/Viewport/Content";
 
-	static string Row(int i, string child) => TestScene.Find(Rows).transform.GetChild(i).Find(child).GetComponent<Text>().text;
+	static string Row(int i, string child) => TestScene.RowText(Rows, i, child);
 	static void Press(int row) => TestScene.Click(Rows + "/FactoryItem(Clone)#" + row + "/Button");
 	static int Cost(string[] row, int col) => int.Parse(row[col]);
 

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The home screen (EarthHomeScript and its three lists) as the host loads it.
@@ -12,8 +11,6 @@ public class HomeTests
 	const string Sets = H + "infoPanel3/Scroll View/Viewport/Content";
 
 	static string Comment => TestScene.Text(H + "CommentLine/Comment");
-	static Transform Row(string list, int i) => TestScene.Find(list).transform.GetChild(i);
-	static string RowText(string list, int i, string child) => Row(list, i).Find(child).GetComponent<Text>().text;
 	const string Set0 = Sets + "/ChipSetRow(Clone)";   // the first row, preset 0
 
 	static void ChipsOwned(DataObjectScript DOS, int level, params (int no, int count, int max)[] chips)
@@ -61,12 +58,12 @@ public class HomeTests
 		DataObjectScript DOS = TestScene.Load("Home", d => ChipsOwned(d, 25, (0, 1, 5), (3, 2, 4)));
 		TestScene.Click(H + "ChipButton");
 		Assert.Equal(2, TestScene.Find(Chips).transform.childCount);
-		Assert.StartsWith(ChipData.getChipData(0)[3], RowText(Chips, 0, "Text1"));
-		Assert.Contains("1" + NameData.SRASH + "5", RowText(Chips, 0, "Text1"));
-		Assert.Contains(NameData.EARTH, RowText(Chips, 0, "Text1"));
-		Assert.Equal(NameData.CHIP_NEED + NameData.CHIP_MAXUP[1], RowText(Chips, 0, "Text5")); // at top rank
-		Assert.Equal(NameData.CHIP_NEED + 24, RowText(Chips, 1, "Text5"));                     // cap 4 x need 6
-		Assert.Equal(NameData.CHIP_MAXUP[0], RowText(Chips, 1, "Button/Text"));
+		Assert.StartsWith(ChipData.getChipData(0)[3], TestScene.RowText(Chips, 0, "Text1"));
+		Assert.Contains("1" + NameData.SRASH + "5", TestScene.RowText(Chips, 0, "Text1"));
+		Assert.Contains(NameData.EARTH, TestScene.RowText(Chips, 0, "Text1"));
+		Assert.Equal(NameData.CHIP_NEED + NameData.CHIP_MAXUP[1], TestScene.RowText(Chips, 0, "Text5")); // at top rank
+		Assert.Equal(NameData.CHIP_NEED + 24, TestScene.RowText(Chips, 1, "Text5"));                     // cap 4 x need 6
+		Assert.Equal(NameData.CHIP_MAXUP[0], TestScene.RowText(Chips, 1, "Button/Text"));
 		Assert.Equal(NameData.LIB_NUM + 2 + NameData.SRASH + ChipData.chip_data.Length, TestScene.Text(H + "infoPanel/numText"));
 		Assert.Equal(NameData.CHIP_MAX + "3/4", TestScene.Text(H + "infoPanel/maxChipText"));
 		TestScene.Click(H + "infoPanel/BaiButton", 3);
@@ -90,9 +87,9 @@ public class HomeTests
 		TestScene.Click(H + "MedalButton");
 		Assert.Equal(new[] { 0, 1, 6, 14, 18, 60, 61 }, DOS.medal_list.Keys.OrderBy(k => k));
 		Assert.Equal(NameData.LIB_NUM + 7 + NameData.SRASH + MedalData.medal_data.Length, TestScene.Text(H + "infoPanel2/numText"));
-		Assert.Equal(MedalData.medal_data[1][4], RowText(Medals, 1, "Text2"));
-		Assert.Equal(NameData.HATENA, RowText(Medals, 2, "Text2"));
-		Assert.Equal(NameData.HATENA, RowText(Medals, 2, "Text4"));
+		Assert.Equal(MedalData.medal_data[1][4], TestScene.RowText(Medals, 1, "Text2"));
+		Assert.Equal(NameData.HATENA, TestScene.RowText(Medals, 2, "Text2"));
+		Assert.Equal(NameData.HATENA, TestScene.RowText(Medals, 2, "Text4"));
 		TestScene.Click(H + "infoPanel2/CloseButton");
 		Assert.False(TestScene.Shown(H + "infoPanel2"));
 	}
@@ -104,7 +101,7 @@ public class HomeTests
 		TestScene.Click(H + "ChipSetButton");
 		TestScene.Click(Set0 + "/Button3");
 		Assert.StartsWith("0,2,1,0,", DOS.chip_set_list1[0]);
-		Assert.Equal(ChipData.getChipData(1)[3] + "×2" + NameData.CONMA + ChipData.getChipData(2)[3] + "×1", RowText(Sets, 0, "Text2"));
+		Assert.Equal(ChipData.getChipData(1)[3] + "×2" + NameData.CONMA + ChipData.getChipData(2)[3] + "×1", TestScene.RowText(Sets, 0, "Text2"));
 
 		TestScene.Click(H + "ChipUnSetButton");
 		TestScene.Click(H + "ChipSetButton");
@@ -116,15 +113,15 @@ public class HomeTests
 
 		TestScene.Click(H + "ChipSetButton");
 		TestScene.Click(Set0 + "/Button4");
-		Assert.Equal("SET1", RowText(Sets, 0, "InputField/TextName"));
+		Assert.Equal("SET1", TestScene.RowText(Sets, 0, "InputField/TextName"));
 		TestScene.Type(Set0 + "/InputField", "Boss");
 		TestScene.Click(Set0 + "/Button4");
 		Assert.Equal("Boss", DOS.chip_set_list_name[0]);
-		Assert.Equal("Boss", RowText(Sets, 0, "Text1"));
+		Assert.Equal("Boss", TestScene.RowText(Sets, 0, "Text1"));
 
 		TestScene.Click(Set0 + "/Button2");
 		Assert.Equal(string.Empty, DOS.chip_set_list1[0]);
-		Assert.Equal(NameData.INFO_OPT_SET1[5], RowText(Sets, 0, "Text2"));
+		Assert.Equal(NameData.INFO_OPT_SET1[5], TestScene.RowText(Sets, 0, "Text2"));
 	}
 
 	[Fact]

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 // The library (EarthLib with ScrollController) as the host loads it.
@@ -10,7 +9,7 @@ public class LibraryTests
 	const string Rows = L + "infoPanel/Scroll View/Viewport/Content";
 
 	static string Num => TestScene.Text(L + "infoPanel/numText");
-	static string Row(int i, string child) => TestScene.Find(Rows).transform.GetChild(i).Find(child).GetComponent<Text>().text;
+	static string Row(int i, string child) => TestScene.RowText(Rows, i, child);
 	static int RowCount => TestScene.Find(Rows).transform.childCount;
 
 	[Fact]

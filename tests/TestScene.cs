@@ -37,6 +37,7 @@ public static class TestScene
 	public static T Get<T>(string path) where T : Component => Find(path).GetComponent<T>();
 	public static string Text(string path) => Get<Text>(path).text;
 	public static bool Shown(string path) => Find(path).activeInHierarchy;
+	public static string RowText(string list, int i, string child) => Find(list).transform.GetChild(i).Find(child).GetComponent<Text>().text;
 
 	public static void Click(string path, int times = 1)
 	{
