@@ -1,7 +1,5 @@
 using UnityEngine;
-using System.Collections.Generic;
 using UnityEngine.UI;
-using CodeStage.AntiCheat.ObscuredTypes;
 
 /// <summary>
 /// Space station screen (allied fleet). Shows the allied ship picked by DOS.consortship_no and the
