@@ -19,7 +19,6 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 	public int barrier = 0;
 	public int max_barrier = 0;
 	private int barrier_regene = 0;
-	private float barrier_time = 1f;
 	public int level = 0;
 
 	private string[] enemy_data;
@@ -71,7 +70,7 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 		for (int i = 0; i < 3; i++) {
 			weapon_no [i] = int.Parse (enemy_data [10 + i]);
 			if (weapon_no [i] >= 0) {
-				string[] weapon_data = getWeaponData (i, weapon_no [i]);
+				string[] weapon_data = SpaceShip.getWeaponData (i, weapon_no [i]);
 				shot_time_ini [i] = float.Parse (weapon_data [9]);
 				shot_num [i] = int.Parse (weapon_data [11]);
 				power_plus [i] = FunctionScript.getEnemyPlusPower (int.Parse (weapon_data [6]), level);
@@ -92,40 +91,16 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 		shot_transform = this.transform.GetChild (0);
 	}
 
-	private string[] getWeaponData (int weapon_code, int no) {
-		if (weapon_code == 0) {
-			return WeaponData.getWeaponDataMain (no);
-		} else if (weapon_code == 1) {
-			return WeaponData.getWeaponDataSub (no);
-		}
-		return WeaponData.getWeaponDataBarrage (no);
-	}
-
 	public void UpdateMe () {
 		if (enemy_data == null || isEnd) {
 			return;
 		}
 		for (int i = 0; i < 3; i++) {
-			if (weapon_no [i] < 0) {
-				continue;
-			}
-			shot_time [i] += Time.deltaTime;
-			if (shot_time [i] >= shot_time_ini [i]) {
-				shot_time [i] = 0f;
+			if (weapon_no [i] >= 0 && SpaceShip.countTime (ref shot_time [i], shot_time_ini [i])) {
 				shotAttack (i);
 			}
 		}
-		//シールド回復
-		barrier_time -= Time.deltaTime;
-		if (barrier_time <= 0f) {
-			barrier_time = 1f;
-			if (barrier < max_barrier) {
-				barrier += barrier_regene;
-				if (barrier > max_barrier) {
-					barrier = max_barrier;
-				}
-			}
-		}
+		spaceship.BarrierRegene (ref barrier, max_barrier, barrier_regene);
 	}
 
 	//自艦か僚艦を狙って撃つ
@@ -149,13 +124,7 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 		Vector3 diff = (target.transform.position - this.transform.position).normalized;
 		shot_transform.rotation = Quaternion.FromToRotation (this.transform.right, diff * -1f);
 		for (int n = 0; n < shot_num [weapon_code]; n++) {
-			if (weapon_code == 0) {
-				spaceship.MainShot (shot_transform, weapon_no [0], WeaponData.EnemyShotMode, 0, power_plus [0], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			} else if (weapon_code == 1) {
-				spaceship.SubShot (shot_transform, weapon_no [1], WeaponData.EnemyShotMode, 0, power_plus [1], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			} else {
-				spaceship.BarrageShot (shot_transform, weapon_no [2], WeaponData.EnemyShotMode, 0, power_plus [2], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			}
+			spaceship.WeaponShot (shot_transform, weapon_code, weapon_no [weapon_code], WeaponData.EnemyShotMode, power_plus [weapon_code]);
 		}
 	}
 
@@ -165,57 +134,9 @@ public class EnemyShip : MonoBehaviour, IUpdatable {
 		}
 		string collider_tag = LayerMask.LayerToName (c.gameObject.layer);
 		if (collider_tag == "Shot(Player)") {
-			Shot1 playershot = c.transform.GetComponent<Shot1> ();
-			if (playershot.abs_power > 0) {
-				playershot.power += playershot.abs_power;
-				playershot.abs_power = 0;
-			}
-			if (playershot.power < 1) {
-				playershot.power = 1;
-			}
-			if (DOS.setting_list [1] == 0) {
-				spaceship.DamageOut (this.transform, playershot.transform, playershot.power);
-			}
-			//シールド▲
-			if (barrier > 0) {
-				barrier = barrier - playershot.power;
-				playershot.BarrierExplosion (this.transform);
-				if (barrier < 0) {
-					playershot.power = barrier * -1;
-					barrier = 0;
-				} else {
-					playershot.power = 0;
-				}
-			}
-			//armor▲
-			if (barrier <= 0 && playershot.power > 0) {
-				armor = armor - playershot.power;
-				playershot.ArmorExplosion (this.transform);
-				if (armor < 0) {
-					playershot.power = armor * -1;
-					armor = 0;
-				} else {
-					playershot.power = 0;
-				}
-			}
-			spaceship.barDisplay (max_armor + max_armor_plus, armor, max_barrier, barrier);
-			playershot.penetrate--;
-			if (playershot.penetrate <= 0 || playershot.power <= 0) {
-				playershot.toPool ();
-			}
+			spaceship.ShotHit (this.transform, c.transform.GetComponent<Shot1> (), int.MaxValue, ref armor, max_armor + max_armor_plus, ref barrier, max_barrier);
 		} else if (collider_tag == "Explosion(Player)") {
-			Explosion playerexplosion = c.transform.GetComponent<Explosion> ();
-			int power = playerexplosion.power;
-			if (barrier > 0) {
-				barrier = barrier - power;
-				power = 0;
-				if (barrier < 0) {
-					power = barrier * -1;
-					barrier = 0;
-				}
-			}
-			armor = armor - power;
-			spaceship.barDisplay (max_armor + max_armor_plus, armor, max_barrier, barrier);
+			spaceship.ExplosionHit (c.transform.GetComponent<Explosion> ().power, ref armor, max_armor + max_armor_plus, ref barrier, max_barrier);
 		}
 		if (armor <= 0) {
 			enemyEnd ();

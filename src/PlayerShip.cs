@@ -36,7 +36,6 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 	public int barrier = 0;
 	public int max_barrier = 0;
 	private int barrier_regene = 0;
-	private float barrier_time = 1f;
 	public float speed = 0.3f;
 
 	// 0 main 1 sub 2 barrage
@@ -144,7 +143,7 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 		weapon_no [2] = (int)DOS.barrage_weapon_no;
 		for (int i = 0; i < 3; i++) {
 			if (weapon_no [i] >= 0 && int.Parse (player_data [7 + i]) > -2) {
-				string[] weapon_data = getWeaponData (i, weapon_no [i]);
+				string[] weapon_data = SpaceShip.getWeaponData (i, weapon_no [i]);
 				float time_ini = float.Parse (weapon_data [9]);
 				shot_num [i] = int.Parse (weapon_data [11]);
 				Dictionary<int, int> weapon_list = (i == 0) ? DOS.main_weapon_list : (i == 1) ? DOS.sub_weapon_list : DOS.barrage_weapon_list;
@@ -192,16 +191,6 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 		Targetting ();
 	}
 
-	private string[] getWeaponData (int weapon_code, int no)
-	{
-		if (weapon_code == 0) {
-			return WeaponData.getWeaponDataMain (no);
-		} else if (weapon_code == 1) {
-			return WeaponData.getWeaponDataSub (no);
-		}
-		return WeaponData.getWeaponDataBarrage (no);
-	}
-
 	private PlayerSubShipScript launchShip (int no, int isPartnerShip, Vector3 pos)
 	{
 		GameObject obj = Instantiate (subShip, pos, Quaternion.identity);
@@ -237,37 +226,21 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 			Targetting ();
 		}
 		//射撃
-		if (main_shot_r) {
-			main_shot_time += Time.deltaTime;
-			if (main_shot_time >= main_shot_time_ini) {
-				main_shot_time = 0f;
-				shotAttack (0);
-			}
+		if (main_shot_r && SpaceShip.countTime (ref main_shot_time, main_shot_time_ini)) {
+			shotAttack (0);
 		}
-		if (sub_shot_r) {
-			sub_shot_time += Time.deltaTime;
-			if (sub_shot_time >= sub_shot_time_ini) {
-				sub_shot_time = 0f;
-				shotAttack (1);
-			}
+		if (sub_shot_r && SpaceShip.countTime (ref sub_shot_time, sub_shot_time_ini)) {
+			shotAttack (1);
 		}
-		if (barrage_shot_r) {
-			barrage_shot_time += Time.deltaTime;
-			if (barrage_shot_time >= barrage_shot_time_ini) {
-				barrage_shot_time = 0f;
-				shotAttack (2);
-			}
+		if (barrage_shot_r && SpaceShip.countTime (ref barrage_shot_time, barrage_shot_time_ini)) {
+			shotAttack (2);
 		}
 		//艦載機の発艦
-		if (sub_ship_r) {
-			sub_ship_time += Time.deltaTime;
-			if (sub_ship_time >= sub_ship_time_ini) {
-				sub_ship_time = 0f;
-				if (current_sub_ship_out < current_sub_ship_have && current_sub_ship_out < max_sub_ship_out) {
-					PlayerSubShipScript craft = launchShip ((int)DOS.subship_no, 0, transform.position);
-					craft.targetSet ((int)DOS.target1_obj);
-					current_sub_ship_out++;
-				}
+		if (sub_ship_r && SpaceShip.countTime (ref sub_ship_time, sub_ship_time_ini)) {
+			if (current_sub_ship_out < current_sub_ship_have && current_sub_ship_out < max_sub_ship_out) {
+				PlayerSubShipScript craft = launchShip ((int)DOS.subship_no, 0, transform.position);
+				craft.targetSet ((int)DOS.target1_obj);
+				current_sub_ship_out++;
 			}
 		}
 		//撤退
@@ -278,17 +251,7 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 				SCS.stageEnd (false);
 			}
 		}
-		//シールド回復
-		barrier_time -= Time.deltaTime;
-		if (barrier_time <= 0f) {
-			barrier_time = 1f;
-			if (barrier < max_barrier) {
-				barrier += barrier_regene;
-				if (barrier > max_barrier) {
-					barrier = max_barrier;
-				}
-			}
-		}
+		spaceship.BarrierRegene (ref barrier, max_barrier, barrier_regene);
 		ownMove ();
 	}
 
@@ -327,13 +290,7 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 		}
 		GetAim ();
 		for (int i = 0; i < shot_num [weapon_code]; i++) {
-			if (weapon_code == 0) {
-				spaceship.MainShot (shot_transform, weapon_no [0], WeaponData.PlayerShotMode, 0, power_plus [0], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			} else if (weapon_code == 1) {
-				spaceship.SubShot (shot_transform, weapon_no [1], WeaponData.PlayerShotMode, 0, power_plus [1], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			} else {
-				spaceship.BarrageShot (shot_transform, weapon_no [2], WeaponData.PlayerShotMode, 0, power_plus [2], 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
-			}
+			spaceship.WeaponShot (shot_transform, weapon_code, weapon_no [weapon_code], WeaponData.PlayerShotMode, power_plus [weapon_code]);
 		}
 	}
 
@@ -633,59 +590,9 @@ public class PlayerShip : MonoBehaviour, IUpdatable
 		string collider_tag = LayerMask.LayerToName (c.gameObject.layer);
 		Shot1 enemyshot = c.transform.GetComponent<Shot1> ();
 		if (enemyshot != null) {
-			if (enemyshot.abs_power > 0) {
-				enemyshot.power += enemyshot.abs_power;
-				enemyshot.abs_power = 0;
-			}
-			if (enemyshot.power < 1) {
-				enemyshot.power = 1;
-			}
-			if (DOS.damage_max < enemyshot.power) {
-				enemyshot.power = (int)DOS.damage_max;
-			}
-			if (DOS.setting_list [1] == 0) {
-				spaceship.DamageOut (this.transform, enemyshot.transform, enemyshot.power);
-			}
-			//シールド▲
-			if (barrier > 0) {
-				barrier = barrier - enemyshot.power;
-				enemyshot.BarrierExplosion (this.transform);
-				if (barrier < 0) {
-					enemyshot.power = barrier * -1;
-					barrier = 0;
-				} else {
-					enemyshot.power = 0;
-				}
-			}
-			//armor▲
-			if (barrier <= 0 && enemyshot.power > 0) {
-				armor = armor - enemyshot.power;
-				enemyshot.ArmorExplosion (this.transform);
-				if (armor < 0) {
-					enemyshot.power = armor * -1;
-					armor = 0;
-				} else {
-					enemyshot.power = 0;
-				}
-			}
-			spaceship.barDisplay (max_armor + max_armor_plus, armor, max_barrier, barrier);
-			enemyshot.penetrate--;
-			if (enemyshot.penetrate <= 0 || enemyshot.power <= 0) {
-				enemyshot.toPool ();
-			}
+			spaceship.ShotHit (this.transform, enemyshot, (int)DOS.damage_max, ref armor, max_armor + max_armor_plus, ref barrier, max_barrier);
 		} else if (collider_tag == "Explosion(Enemy)") {
-			Explosion enemyexplosion = c.transform.GetComponent<Explosion> ();
-			int power = enemyexplosion.power;
-			if (barrier > 0) {
-				barrier = barrier - power;
-				power = 0;
-				if (barrier < 0) {
-					power = barrier * -1;
-					barrier = 0;
-				}
-			}
-			armor = armor - power;
-			spaceship.barDisplay (max_armor + max_armor_plus, armor, max_barrier, barrier);
+			spaceship.ExplosionHit (c.transform.GetComponent<Explosion> ().power, ref armor, max_armor + max_armor_plus, ref barrier, max_barrier);
 		} else if (collider_tag == "ItemBox") {
 			ItemBoxScript itembox = c.transform.GetComponent<ItemBoxScript> ();
 			getItem (itembox.item_race, itembox.item_no);

@@ -24,8 +24,9 @@ public class SpaceShip : MonoBehaviour {
 	private Rigidbody2D rd2;
 	private Bar armorBar;
 	private Bar barrierBar;
-	private EffectHeatScript heatObj;
-	private EffectElectroScript electroObj;
+	private GameObject heatObj;
+	private GameObject electroObj;
+	private float barrier_time = 1f;
 
 	private float move_range = 1.5f;
 	private float arrive_range = 0.1f;
@@ -142,6 +143,31 @@ public class SpaceShip : MonoBehaviour {
 		Shot (origin, weapon_no, mode, 2, from_shot, power_plus, time_plus, speed_plus, sanpu_per, penetrate_plus, isOut, isSEOut, isExplosionOut, isHorming, abs_power, hit_rate_plus, break_shot);
 	}
 
+	//旗艦と敵の射撃：武器の強化は威力だけ
+	public void WeaponShot (Transform origin, int weapon_code, int weapon_no, int mode, int power_plus) {
+		Shot (origin, weapon_no, mode, weapon_code, 0, power_plus, 0f, 0, 0f, 0, true, true, true, true, 0, 0f, 0);
+	}
+
+	//0 main 1 sub 2 barrage
+	public static string[] getWeaponData (int weapon_code, int no) {
+		if (weapon_code == 0) {
+			return WeaponData.getWeaponDataMain (no);
+		} else if (weapon_code == 1) {
+			return WeaponData.getWeaponDataSub (no);
+		}
+		return WeaponData.getWeaponDataBarrage (no);
+	}
+
+	//時間を進め、ini に届いたら 0 に戻して true
+	public static bool countTime (ref float time, float ini) {
+		time += Time.deltaTime;
+		if (time < ini) {
+			return false;
+		}
+		time = 0f;
+		return true;
+	}
+
 	private void Shot (Transform origin, int weapon_no, int mode, int weapon_code, int from_shot, int power_plus, float time_plus, int speed_plus, float sanpu_per, int penetrate_plus, bool isOut, bool isSEOut, bool isExplosionOut, bool isHorming, int abs_power, float hit_rate_plus, int break_shot) {
 		Pool pool = Pool.GetObjectPool (shot);
 		GameObject obj = pool.GetInstance ();
@@ -238,36 +264,106 @@ public class SpaceShip : MonoBehaviour {
 	}
 
 	public void heatDisplay (Transform t, int mode, int sprite_no) {
-		if (heatObj == null) {
-			GameObject obj = Instantiate (heatEffect, t.position, Quaternion.identity);
-			obj.transform.parent = t;
-			obj.SetActive (true);
-			heatObj = obj.GetComponent<EffectHeatScript> ();
-		}
-		heatObj.setInit (sprite_no);
-		heatObj.SetEffect (mode);
+		EffectHeatScript heat = effectDisplay (ref heatObj, heatEffect, t).GetComponent<EffectHeatScript> ();
+		heat.setInit (sprite_no);
+		heat.SetEffect (mode);
 	}
 	public void heatStop () {
-		if (heatObj != null) {
-			heatObj.SetDestroy ();
-			heatObj = null;
-		}
+		effectStop (ref heatObj);
 	}
 
 	public void electroDisplay (Transform t, int mode, int sprite_no) {
-		if (electroObj == null) {
-			GameObject obj = Instantiate (electroEffect, t.position, Quaternion.identity);
-			obj.transform.parent = t;
-			obj.SetActive (true);
-			electroObj = obj.GetComponent<EffectElectroScript> ();
-		}
-		electroObj.setInit (sprite_no);
-		electroObj.SetEffect (mode);
+		EffectElectroScript electro = effectDisplay (ref electroObj, electroEffect, t).GetComponent<EffectElectroScript> ();
+		electro.setInit (sprite_no);
+		electro.SetEffect (mode);
 	}
 	public void electroStop () {
-		if (electroObj != null) {
-			electroObj.SetDestroy ();
-			electroObj = null;
+		effectStop (ref electroObj);
+	}
+
+	private GameObject effectDisplay (ref GameObject effect, GameObject prefab, Transform t) {
+		if (effect == null) {
+			effect = Instantiate (prefab, t.position, Quaternion.identity);
+			effect.transform.parent = t;
+			effect.SetActive (true);
+		}
+		return effect;
+	}
+	//SetDestroy と同じく消す
+	private void effectStop (ref GameObject effect) {
+		if (effect != null) {
+			Destroy (effect);
+			effect = null;
+		}
+	}
+
+//hit-----------------------------------------------------------------
+	/// <summary>
+	/// A shot hits this ship (flagship or enemy): power from 1 to max_power, barrier first, then armor;
+	/// what is left goes on with the shot while it still penetrates.
+	/// </summary>
+	public void ShotHit (Transform self, Shot1 hitshot, int max_power, ref int armor, int max_armor, ref int barrier, int max_barrier) {
+		if (hitshot.abs_power > 0) {
+			hitshot.power += hitshot.abs_power;
+			hitshot.abs_power = 0;
+		}
+		if (hitshot.power < 1) {
+			hitshot.power = 1;
+		}
+		if (max_power < hitshot.power) {
+			hitshot.power = max_power;
+		}
+		if (FunctionScript.getDOS ().setting_list [1] == 0) {
+			DamageOut (self, hitshot.transform, hitshot.power);
+		}
+		//シールド▲
+		if (barrier > 0) {
+			hitshot.power = absorb (ref barrier, hitshot.power);
+			hitshot.BarrierExplosion (self);
+		}
+		//armor▲
+		if (barrier <= 0 && hitshot.power > 0) {
+			hitshot.power = absorb (ref armor, hitshot.power);
+			hitshot.ArmorExplosion (self);
+		}
+		barDisplay (max_armor, armor, max_barrier, barrier);
+		hitshot.penetrate--;
+		if (hitshot.penetrate <= 0 || hitshot.power <= 0) {
+			hitshot.toPool ();
+		}
+	}
+
+	//爆風：シールドの残りを装甲へ
+	public void ExplosionHit (int power, ref int armor, int max_armor, ref int barrier, int max_barrier) {
+		if (barrier > 0) {
+			power = absorb (ref barrier, power);
+		}
+		armor = armor - power;
+		barDisplay (max_armor, armor, max_barrier, barrier);
+	}
+
+	//point を削り、削りきれなかった力を返す
+	private int absorb (ref int point, int power) {
+		point = point - power;
+		if (point < 0) {
+			power = point * -1;
+			point = 0;
+			return power;
+		}
+		return 0;
+	}
+
+	//シールド回復 1秒ごと
+	public void BarrierRegene (ref int barrier, int max_barrier, int barrier_regene) {
+		barrier_time -= Time.deltaTime;
+		if (barrier_time <= 0f) {
+			barrier_time = 1f;
+			if (barrier < max_barrier) {
+				barrier += barrier_regene;
+				if (barrier > max_barrier) {
+					barrier = max_barrier;
+				}
+			}
 		}
 	}
 }
