@@ -12,15 +12,19 @@ public class Pool : MonoBehaviour {
 	private List<GameObject> pool_list = new List<GameObject>();
 
 	public static Pool GetObjectPool(GameObject obj) {
-		foreach (Pool pool in FunctionScript.getPool()) {
+		return GetObjectPool(obj, FunctionScript.getPool(), "POOL");
+	}
+
+	protected static T GetObjectPool<T>(GameObject obj, T[] pools, string tag) where T : Pool {
+		foreach (T pool in pools) {
 			if (pool != null && pool.prefab == obj) {
 				return pool;
 			}
 		}
 		//なければ作る
-		GameObject pool_obj = new GameObject("Pool(" + obj.name + ")");
-		pool_obj.tag = "POOL";
-		Pool new_pool = pool_obj.AddComponent<Pool>();
+		GameObject pool_obj = new GameObject(typeof(T).Name + "(" + obj.name + ")");
+		pool_obj.tag = tag;
+		T new_pool = pool_obj.AddComponent<T>();
 		new_pool.prefab = obj;
 		return new_pool;
 	}

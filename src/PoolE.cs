@@ -1,44 +1,10 @@
 using UnityEngine;
-using System.Collections.Generic;
 
 /// <summary>
-/// Object pool for one prefab (tag "POOLE"): explosions. The same as Pool. GetObjectPool finds the pool of a
-/// prefab or makes one; GetInstance hands out an inactive pooled copy, made active, or a new copy
-/// while the pool is below max_num, else null.
+/// Object pool for one prefab (tag "POOLE"): explosions. The same as Pool, found through FunctionScript.getPoolE.
 /// </summary>
-public class PoolE : MonoBehaviour {
-	public GameObject prefab;
-	public int max_num = 300;
-	private List<GameObject> pool_list = new List<GameObject>();
-
-	public static PoolE GetObjectPool(GameObject obj) {
-		foreach (PoolE pool in FunctionScript.getPoolE()) {
-			if (pool != null && pool.prefab == obj) {
-				return pool;
-			}
-		}
-		//なければ作る
-		GameObject pool_obj = new GameObject("PoolE(" + obj.name + ")");
-		pool_obj.tag = "POOLE";
-		PoolE new_pool = pool_obj.AddComponent<PoolE>();
-		new_pool.prefab = obj;
-		return new_pool;
-	}
-
-	public GameObject GetInstance() {
-		foreach (GameObject obj in pool_list) {
-			if (obj != null && !obj.activeSelf) {
-				obj.SetActive(true);
-				return obj;
-			}
-		}
-		if (pool_list.Count >= max_num) {
-			return null;
-		}
-		GameObject new_obj = Instantiate(prefab);
-		new_obj.transform.parent = this.transform;
-		pool_list.Add(new_obj);
-		new_obj.SetActive(true);
-		return new_obj;
+public class PoolE : Pool {
+	public static new PoolE GetObjectPool(GameObject obj) {
+		return GetObjectPool(obj, FunctionScript.getPoolE(), "POOLE");
 	}
 }
