@@ -11,12 +11,6 @@ public class MouseDrag2 : MonoBehaviour {
 	private Vector3 drag_start;
 	private bool isDrag = false;
 
-	void Start () {
-		if (main_camera == null) {
-			main_camera = GetComponent<Camera> ();
-		}
-	}
-
 	void Update () {
 		if (playerShip == null) {
 			playerShip = FunctionScript.getPlayerShip ();
