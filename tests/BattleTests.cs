@@ -114,7 +114,6 @@ public class BattleTests
 		Engine.Frame();
 		Assert.Equal(2, player.barrier);
 		Assert.Equal(armor, player.armor);
-		Engine.Frame();
 		shot.SetActive(true);
 		shot.transform.position = player.transform.position;
 		shot.GetComponent<Shot1>().ShotStart(0, WeaponData.EnemyShotMode, 0, 0, 1000, 0f, 0, 0f, 0, true, false, false, false, 0, 0f, 0);

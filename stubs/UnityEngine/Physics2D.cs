@@ -24,6 +24,8 @@ namespace UnityEngine
 		public Vector2 offset;
 		public Rigidbody2D attachedRigidbody => GetComponentInParent<Rigidbody2D>();
 		internal Vector2 center { get { Vector3 p = transform.TransformPoint(offset); return new Vector2(p.x, p.y); } }
+		// A collider deactivated, disabled or destroyed drops its contacts: no exit later, a new enter once back.
+		internal override void Disabled() => Physics2D.Drop(this);
 	}
 
 	public class BoxCollider2D : Collider2D
@@ -50,6 +52,7 @@ namespace UnityEngine
 		}
 
 		internal static void Clear() => touching.Clear();
+		internal static void Drop(Collider2D c) => touching.RemoveWhere(p => p.Item1 == c || p.Item2 == c);
 
 		internal static void Step()
 		{
