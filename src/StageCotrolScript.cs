@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Battle stage controller (tag "SCS"): the comment line, the count of allied ships, the scrolling
-/// backgrounds, and the end of the sortie. When no enemy is left the stage is cleared: the
+/// backgrounds with the distance and days sailed, and the end of the sortie. When no enemy is left the stage is cleared: the
 /// flagship collects the drops and the fleet goes back to Earth after clear_time seconds.
 /// </summary>
 public class StageCotrolScript : MonoBehaviour {
@@ -16,6 +16,7 @@ public class StageCotrolScript : MonoBehaviour {
 	public bool isStageEnd = false;
 	private bool isBossCheck = false;
 	public float clear_time = 3f;
+	private float sail = 0f;
 
 	//当たり判定のあるレイヤーの組（他の組は当たらない）。弾どうしは当たらない
 	private static string[][] hit_layers = new string[][] {
@@ -69,6 +70,15 @@ public class StageCotrolScript : MonoBehaviour {
 		//背景
 		foreach (Background back in FindObjectsOfType<Background> ()) {
 			back.Scroll (1f);
+		}
+		//航行距離：手前の背景が流れた量（StageData.back_speed2 毎秒）、距離60ごとに1日
+		sail += StageData.back_speed2 * Time.deltaTime;
+		if (sail >= 1f) {
+			sail -= 1f;
+			DOS.clear_distance_num++;
+			if (DOS.clear_distance_num % 60 == 0) {
+				DOS.clear_days_num++;
+			}
 		}
 		if (isStageEnd) {
 			clear_time -= Time.deltaTime;

@@ -105,7 +105,7 @@ public class BattleTests
 	[Fact]
 	public void BarrierTakesAHitBeforeArmorAndTheWreckGoesToGameOverAfterFiveSeconds()
 	{
-		TestScene.Load("Battle");
+		DataObjectScript DOS = TestScene.Load("Battle");
 		PlayerShip player = Player();
 		int armor = player.armor;
 		GameObject shot = Pool.GetObjectPool(Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot).GetInstance();
@@ -126,5 +126,6 @@ public class BattleTests
 		Engine.Frames(10);
 		Assert.Equal("GameOver", SceneManager.GetActiveScene().name);
 		Assert.Equal(NameData.GAME_OVER, TestScene.Text("Canvas/GameOver/Title"));
+		Assert.True(DOS.distance > 0);
 	}
 }
