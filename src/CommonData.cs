@@ -2,13 +2,13 @@ using System;
 
 /// <summary>
 /// The cloud (ranking and save) server: its base URL from the setting CLOUD_SERVER_URL (default
-/// this machine's stand-in server), the endpoint paths, and the shared pass posted as "pass" (empty:
-/// the stand-in server does not read it).
+/// this machine's stand-in server), the endpoint paths, and the shared pass posted as "pass" from
+/// the setting CLOUD_SERVER_PASS (empty by default).
 /// </summary>
 public static class CommonData
 {
 	public static readonly string server_name = Environment.GetEnvironmentVariable("CLOUD_SERVER_URL") ?? "http://127.0.0.1:8080/";
-	public static readonly string server_angou = string.Empty;
+	public static readonly string server_angou = Environment.GetEnvironmentVariable("CLOUD_SERVER_PASS") ?? string.Empty;
 
 	public const string server_user_create = "user_create";
 	public const string server_user_update = "user_update";
