@@ -13,21 +13,18 @@ namespace UnityEngine
 		float vol = 1f;
 		bool muted;
 		public AudioClip clip;
-		public bool loop, playOnAwake = true;
-		public float pitch = 1f;
-		public bool isPlaying => playing != null;
+		public bool loop;
 		public float volume { get => vol; set { vol = value; Tell(); } }
 		public bool mute { get => muted; set { muted = value; Tell(); } }
 
 		public void Play() { playing = clip; Tell(); }
 		public void Stop() { playing = null; Tell(); }
-		public void Pause() => Stop();
 		public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
 		public void PlayOneShot(AudioClip c, float volumeScale)
 		{
 			if (c != null && enabled) Engine.Report("sound effect", c.name + (muted || vol * volumeScale <= 0 ? " (silent)" : ""));
 		}
-		internal override void Enabled() { if (playOnAwake && clip != null) Play(); }
+		internal override void Enabled() { if (clip != null) Play(); }
 		internal override void Disabled() => Stop();
 
 		void Tell()

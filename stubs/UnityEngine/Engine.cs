@@ -48,7 +48,6 @@ namespace UnityEngine
 			routines.RemoveAll(c => c.done);
 			foreach (var d in doomed.ToArray())
 				if (d.due <= Time.time + 1e-4f) { doomed.Remove(d); DestroyNow(d.obj); }
-			Input.EndFrame();
 			PlayerPrefs.Save();
 		}
 		public static void Frames(int n) { for (int i = 0; i < n; i++) Frame(); }
@@ -75,8 +74,8 @@ namespace UnityEngine
 			var hits = starts.Select(g => parts.Length == 1 ? g.transform : Walk(g.transform, parts[1])).Where(t => t != null).ToList();
 			return hits.Count == 1 ? hits[0].gameObject : null;
 		}
-		// Like Transform.Find, but "Name#n" picks the n-th (from 0) of the children with that name: list rows share one.
-		static Transform Walk(Transform t, string path)
+		// Transform.Find; "Name#n" picks the n-th (from 0) of the children with that name: list rows share one.
+		internal static Transform Walk(Transform t, string path)
 		{
 			foreach (string part in path.Split('/'))
 			{
@@ -146,7 +145,6 @@ namespace UnityEngine
 		{
 			var c = new Coroutine { owner = owner };
 			c.stack.Push(routine);
-			owner.coroutines.Add(c);
 			routines.Add(c);
 			Step(c);
 			return c;
@@ -154,7 +152,7 @@ namespace UnityEngine
 		static void Resume(Coroutine c)
 		{
 			if (c.done) return;
-			if (c.owner.destroyed || !c.owner.gameObject.alive) { Finish(c); return; }
+			if (c.owner.destroyed || !c.owner.gameObject.alive) { c.done = true; return; }
 			if (c.frame == Time.frameCount || c.waitFor is Coroutine inner && !inner.done) return;
 			if (c.waitFor is float until && until > Time.time + 1e-4f) return;
 			Step(c);
@@ -168,11 +166,11 @@ namespace UnityEngine
 				IEnumerator top = c.stack.Peek();
 				bool more;
 				try { more = top.MoveNext(); }
-				catch (Exception ex) { LogException(ex); Finish(c); return; }
+				catch (Exception ex) { LogException(ex); c.done = true; return; }
 				if (!more)
 				{
 					c.stack.Pop();
-					if (c.stack.Count == 0) Finish(c);
+					if (c.stack.Count == 0) c.done = true;
 					continue;
 				}
 				object y = top.Current;
@@ -182,7 +180,6 @@ namespace UnityEngine
 				return;
 			}
 		}
-		static void Finish(Coroutine c) { c.done = true; c.owner.coroutines.Remove(c); }
 
 		internal static void DestroyLater(Object obj, float delay)
 		{
@@ -211,7 +208,6 @@ namespace UnityEngine
 			{
 				if (b.live) { b.live = false; b.Disabled(); Call(b, "OnDisable"); }
 				if (b.awoken) Call(b, "OnDestroy");
-				if (b is MonoBehaviour mb) mb.coroutines.ToList().ForEach(Finish);
 			}
 			c.destroyed = true;
 		}
@@ -244,7 +240,6 @@ namespace UnityEngine
 				var copy = (Component)c.Copy();
 				copy.go = g;
 				if (copy is Behaviour b) { b.awoken = b.live = b.started = false; }
-				if (copy is MonoBehaviour mb) mb.coroutines = new List<Coroutine>();
 				if (copy is Transform t) { t.children = new List<Transform>(); t.parentT = parent; parent?.children.Add(t); }
 				g.components.Add(copy);
 				map[c] = copy;
@@ -284,17 +279,13 @@ namespace UnityEngine
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
 		public static float deltaTime { get; private set; }
-		public static float unscaledDeltaTime => 1f / 60f;
 		public static float time { get; private set; }
-		public static float unscaledTime { get; private set; }
-		public static float realtimeSinceStartup => unscaledTime;
 		public static int frameCount { get; private set; }
 		internal static void Advance()
 		{
 			frameCount++;
 			deltaTime = 1f / 60f * timeScale;
 			time += deltaTime;
-			unscaledTime += 1f / 60f;
 		}
 	}
 }

@@ -11,18 +11,13 @@ namespace UnityEngine
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
 		public static Color white => new Color(1, 1, 1);
-		public static Color black => new Color(0, 0, 0);
-		public static Color red => new Color(1, 0, 0);
-		public static Color clear => new Color(0, 0, 0, 0);
 		public override string ToString() => $"RGBA({r:F3}, {g:F3}, {b:F3}, {a:F3})";
 	}
 
 	public static class Debug
 	{
 		public static void Log(object message) => Console.Error.WriteLine(message);
-		public static void LogWarning(object message) => Console.Error.WriteLine("Warning: " + message);
 		public static void LogError(object message) => Console.Error.WriteLine("Error: " + message);
-		public static void LogException(Exception ex) => Engine.LogException(ex);
 	}
 
 	public static class Screen
@@ -59,14 +54,11 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		static readonly bool[] held = new bool[3], before = new bool[3];
+		static readonly bool[] held = new bool[3];
 		public static Vector3 mousePosition;
 		/// <summary>Presses or releases a mouse button (the host's "touch").</summary>
 		public static void SetMouseButton(int button, bool down) => held[button] = down;
 		public static bool GetMouseButton(int button) => held[button];
-		public static bool GetMouseButtonDown(int button) => held[button] && !before[button];
-		public static bool GetMouseButtonUp(int button) => !held[button] && before[button];
-		internal static void EndFrame() => Array.Copy(held, before, held.Length);
 	}
 
 	public class Sprite : Object
@@ -77,14 +69,11 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public int sortingOrder;
 	}
 
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
-		public bool flipX, flipY;
 	}
 
 	public class TrailRenderer : Renderer
@@ -96,13 +85,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5f;
-		public static Camera main => FindObjectOfType<Camera>();
-		public Vector3 ScreenToWorldPoint(Vector3 p)
-		{
-			float unit = orthographicSize * 2f / Screen.height;
-			Vector3 c = transform.position;
-			return new Vector3(c.x + (p.x - Screen.width / 2f) * unit, c.y + (p.y - Screen.height / 2f) * unit, p.z);
-		}
 	}
 
 	public class Canvas : Behaviour { }

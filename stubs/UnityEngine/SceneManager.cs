@@ -15,7 +15,7 @@ using UnityEngine.Events;
 
 namespace UnityEngine
 {
-	public class AsyncOperation : YieldInstruction { }
+	public class AsyncOperation { }
 }
 
 namespace UnityEngine.SceneManagement

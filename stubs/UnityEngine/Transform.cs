@@ -21,22 +21,8 @@ namespace UnityEngine
 		public Transform GetChild(int index) => children[index];
 		public IEnumerator GetEnumerator() => new List<Transform>(children).GetEnumerator();
 
-		public Transform Find(string path)
-		{
-			Transform t = this;
-			foreach (string part in path.Split('/'))
-			{
-				t = t.children.Find(c => c.name == part);
-				if (t == null) return null;
-			}
-			return t;
-		}
+		public Transform Find(string path) => Engine.Walk(this, path);
 		public Transform FindChild(string path) => Find(path);
-		public int GetSiblingIndex() => parentT == null ? 0 : parentT.children.IndexOf(this);
-		public void SetSiblingIndex(int index) { if (parentT == null) return; parentT.children.Remove(this); parentT.children.Insert(System.Math.Min(index, parentT.children.Count), this); }
-		public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-		public void SetAsFirstSibling() => SetSiblingIndex(0);
-		public bool IsChildOf(Transform p) { for (Transform t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
 
 		public void SetParent(Transform p) => SetParent(p, true);
 		public void SetParent(Transform p, bool worldPositionStays)
@@ -92,17 +78,16 @@ namespace UnityEngine
 			get => Quaternion.Euler(localRotation.eulerAngles.x, localRotation.eulerAngles.y, worldAngle);
 			set => localRotation = Quaternion.Euler(value.eulerAngles.x, value.eulerAngles.y, value.eulerAngles.z - (parentT == null ? 0 : parentT.worldAngle));
 		}
-		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 		public Vector3 right => Turn(new Vector3(1, 0, 0), worldAngle);
 		public Vector3 up => Turn(new Vector3(0, 1, 0), worldAngle);
 
-		public void Translate(Vector3 v) => Translate(v, Space.Self);
-		public void Translate(Vector3 v, Space space) => position += space == Space.World ? v : Turn(v, worldAngle);
-		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z), Space.Self);
-		public void Translate(float x, float y, float z, Space space) => Translate(new Vector3(x, y, z), space);
+		public void Translate(float x, float y, float z) => Translate(x, y, z, Space.Self);
+		public void Translate(float x, float y, float z, Space space)
+		{
+			var v = new Vector3(x, y, z);
+			position += space == Space.World ? v : Turn(v, worldAngle);
+		}
 		public void Rotate(Vector3 euler) => localRotation = Quaternion.Euler(localRotation.eulerAngles + euler);
-		public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
 
 		// This object and everything under it, depth first, in child order.
 		internal IEnumerable<GameObject> Tree()
@@ -116,6 +101,5 @@ namespace UnityEngine
 	public class RectTransform : Transform
 	{
 		public Vector2 sizeDelta = new Vector2(100, 100);
-		public Vector2 anchoredPosition { get => localPosition; set => localPosition = new Vector3(value.x, value.y, localPosition.z); }
 	}
 }

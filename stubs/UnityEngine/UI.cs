@@ -1,6 +1,6 @@
 // Stand-in for Unity's UI (UnityEngine.UI) and events (UnityEngine.Events): Text, Image, Button,
 // Slider, Toggle, InputField, ScrollRect. Nothing is drawn; the host reads Text.text and presses
-// Buttons. Listeners come from AddListener or from a scene file (the editor's persistent listeners).
+// Buttons. Listeners come from a scene file (the editor's persistent listeners).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,9 +9,6 @@ using UnityEngine.Events;
 
 namespace UnityEngine.Events
 {
-	public delegate void UnityAction();
-	public delegate void UnityAction<T0>(T0 arg0);
-
 	public abstract class UnityEventBase
 	{
 		// A listener set in a scene file: a method on a component, with a fixed argument or (hasArg false)
@@ -33,38 +30,18 @@ namespace UnityEngine.Events
 		{
 			var c = (UnityEventBase)MemberwiseClone();
 			c.persistent = persistent.Select(p => new Persistent { target = map.TryGetValue(p.target, out object n) ? (Object)n : p.target, method = p.method, arg = p.arg, hasArg = p.hasArg }).ToList();
-			c.CopyListeners();
 			return c;
 		}
-		internal abstract void CopyListeners();
 	}
 
 	public class UnityEvent : UnityEventBase
 	{
-		List<UnityAction> calls = new List<UnityAction>();
-		public void AddListener(UnityAction call) => calls.Add(call);
-		public void RemoveListener(UnityAction call) => calls.Remove(call);
-		public void RemoveAllListeners() => calls.Clear();
-		public void Invoke()
-		{
-			InvokePersistent(null);
-			foreach (UnityAction a in calls.ToList()) a();
-		}
-		internal override void CopyListeners() => calls = new List<UnityAction>(calls);
+		public void Invoke() => InvokePersistent(null);
 	}
 
 	public class UnityEvent<T0> : UnityEventBase
 	{
-		List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-		public void AddListener(UnityAction<T0> call) => calls.Add(call);
-		public void RemoveListener(UnityAction<T0> call) => calls.Remove(call);
-		public void RemoveAllListeners() => calls.Clear();
-		public void Invoke(T0 arg0)
-		{
-			InvokePersistent(new object[] { arg0 });
-			foreach (UnityAction<T0> a in calls.ToList()) a(arg0);
-		}
-		internal override void CopyListeners() => calls = new List<UnityAction<T0>>(calls);
+		public void Invoke(T0 arg0) => InvokePersistent(new object[] { arg0 });
 	}
 }
 
@@ -88,26 +65,22 @@ namespace UnityEngine.UI
 	public class Text : MaskableGraphic
 	{
 		public string text = "";
-		public int fontSize = 14;
 	}
 
 	public class Image : MaskableGraphic
 	{
 		public Sprite sprite;
-		public float fillAmount = 1f;
 	}
 
 	public struct ColorBlock
 	{
 		public Color normalColor, highlightedColor, pressedColor, disabledColor;
-		public float colorMultiplier, fadeDuration;
 	}
 
 	public class Selectable : UIBehaviour
 	{
 		public bool interactable = true;
-		public ColorBlock colors = new ColorBlock { normalColor = Color.white, highlightedColor = Color.white, pressedColor = Color.white, disabledColor = Color.white, colorMultiplier = 1f, fadeDuration = 0.1f };
-		public bool IsInteractable() => interactable;
+		public ColorBlock colors = new ColorBlock { normalColor = Color.white, highlightedColor = Color.white, pressedColor = Color.white, disabledColor = Color.white };
 	}
 
 	public class Button : Selectable
@@ -121,14 +94,13 @@ namespace UnityEngine.UI
 		public class SliderEvent : UnityEvent<float> { }
 		public SliderEvent onValueChanged = new SliderEvent();
 		public float minValue, maxValue = 1f;
-		public bool wholeNumbers;
 		float current;
 		public float value
 		{
 			get => current;
 			set
 			{
-				float v = Mathf.Clamp(wholeNumbers ? Mathf.Round(value) : value, minValue, maxValue);
+				float v = Mathf.Clamp(value, minValue, maxValue);
 				if (v == current) return;
 				current = v;
 				onValueChanged.Invoke(v);
@@ -154,7 +126,6 @@ namespace UnityEngine.UI
 		public class OnChangeEvent : UnityEvent<string> { }
 		public SubmitEvent onEndEdit = new SubmitEvent();
 		public OnChangeEvent onValueChanged = new OnChangeEvent();
-		public int characterLimit;
 		/// <summary>The Text that shows what is typed.</summary>
 		public Text textComponent;
 		string content = "";
@@ -165,10 +136,5 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class ScrollRect : UIBehaviour
-	{
-		public RectTransform content;
-		public bool horizontal = true, vertical = true;
-		public float verticalNormalizedPosition = 1f, horizontalNormalizedPosition;
-	}
+	public class ScrollRect : UIBehaviour { }
 }

@@ -21,7 +21,7 @@ internal sealed class Updatables
 		{
 			if (!items.Contains(u) || u is Object o && o == null) continue;
 			try { u.UpdateMe(); }
-			catch (System.Exception ex) { Debug.LogException(ex); }
+			catch (System.Exception ex) { Engine.LogException(ex); }
 		}
 	}
 }
