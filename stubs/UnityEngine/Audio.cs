@@ -17,20 +17,24 @@ namespace UnityEngine
 		public float volume { get => vol; set { vol = value; Tell(); } }
 		public bool mute { get => muted; set { muted = value; Tell(); } }
 
-		public void Play() { playing = clip; Tell(); }
-		public void Stop() { playing = null; Tell(); }
-		public void PlayOneShot(AudioClip c) => PlayOneShot(c, 1f);
-		public void PlayOneShot(AudioClip c, float volumeScale)
+		public void Play() { Stop(); playing = clip; Tell(); }
+		public void Stop()
 		{
-			if (c != null && enabled) Engine.Report("sound effect", c.name + (muted || vol * volumeScale <= 0 ? " (silent)" : ""));
+			if (playing == null) return;
+			playing = null;
+			Engine.Report("audio " + name, null);
+		}
+		public void PlayOneShot(AudioClip c)
+		{
+			if (c != null && enabled) Engine.Report("sound effect", c.name + (muted || vol <= 0 ? " (silent)" : ""));
 		}
 		internal override void Enabled() { if (clip != null) Play(); }
 		internal override void Disabled() => Stop();
 
+		// Only a source that plays says so: a silent one leaves a same-named source's report alone.
 		void Tell()
 		{
-			string state = playing == null ? null : playing.name + (loop ? " (loop)" : "") + (muted ? " (muted)" : vol < 1f ? $" (volume {vol:0.##})" : "");
-			Engine.Report("audio " + name, state);
+			if (playing != null) Engine.Report("audio " + name, playing.name + (loop ? " (loop)" : "") + (muted ? " (muted)" : vol < 1f ? $" (volume {vol:0.##})" : ""));
 		}
 	}
 }
