@@ -79,14 +79,21 @@ namespace UnityEngine
 		{
 			foreach (string part in path.Split('/'))
 			{
-				int hash = part.LastIndexOf('#');
-				string name = hash < 0 ? part : part.Substring(0, hash);
-				int n = hash < 0 ? 0 : int.Parse(part.Substring(hash + 1));
-				t = t?.children.Where(c => c.name == name && !c.gameObject.destroyed).ElementAtOrDefault(n);
+				int hash = part.LastIndexOf('#'), n = 0;
+				string name = hash >= 0 && int.TryParse(part.Substring(hash + 1), out n) ? part.Substring(0, hash) : part;
+				t = t == null ? null : Named(t, name).ElementAtOrDefault(n);
 			}
 			return t;
 		}
-		public static string PathOf(GameObject g) => g.transform.parentT == null ? g.name : PathOf(g.transform.parentT.gameObject) + "/" + g.name;
+		static List<Transform> Named(Transform parent, string name) => parent.children.Where(c => c.name == name && !c.gameObject.destroyed).ToList();
+		/// <summary>The path Find takes to g: "Name#n" for the n-th (n > 0) of siblings that share a name.</summary>
+		public static string PathOf(GameObject g)
+		{
+			Transform p = g.transform.parentT;
+			if (p == null) return g.name;
+			int n = Named(p, g.name).IndexOf(g.transform);
+			return PathOf(p.gameObject) + "/" + g.name + (n > 0 ? "#" + n : "");
+		}
 
 		/// <summary>Active scene objects, in the order they were made.</summary>
 		public static IEnumerable<GameObject> Live() => objects.Where(g => g.alive).ToList();
