@@ -25,8 +25,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public static implicit operator bool(Object o) => o != null;
 		public override bool Equals(object o) => o is Object other ? this == other : o == null && destroyed;
-		public override int GetHashCode() => base.GetHashCode();
-		public override string ToString() => name + " (" + GetType().Name + ")";
 
 		public static void Destroy(Object obj) => Engine.DestroyLater(obj, 0f);
 		public static void Destroy(Object obj, float t) => Engine.DestroyLater(obj, t);

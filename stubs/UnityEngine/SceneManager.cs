@@ -27,11 +27,6 @@ namespace UnityEngine.SceneManagement
 		public string name { get; internal set; }
 	}
 
-	public class SceneFileException : Exception
-	{
-		public SceneFileException(string message) : base(message) { }
-	}
-
 	public static class SceneManager
 	{
 		class Comp { public string type; public Type resolved; public List<(string key, string value)> values = new List<(string, string)>(); }
@@ -78,7 +73,7 @@ namespace UnityEngine.SceneManagement
 			}
 		}
 
-		static Exception Fail(Parsed s, int line, string message) => new SceneFileException("Scenes/" + s.name + ".txt:" + line + ": " + message);
+		static Exception Fail(Parsed s, int line, string message) => new InvalidDataException("Scenes/" + s.name + ".txt:" + line + ": " + message);
 
 		static Parsed Parse(string name, string file)
 		{

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
 using System.Threading.Tasks;
@@ -16,7 +17,7 @@ namespace UnityEngine
 		static bool dirty;
 		static string file => Path.Combine(Application.persistentDataPath, "prefs.json");
 		static Dictionary<string, string> All => values ??= File.Exists(file)
-			? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file))
+			? JsonSerializer.Deserialize<Dictionary<string, JsonElement>>(File.ReadAllText(file)).ToDictionary(p => p.Key, p => p.Value.ToString())
 			: new Dictionary<string, string>();
 
 		public static void SetString(string key, string value) { All[key] = value; dirty = true; }
