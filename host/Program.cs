@@ -33,8 +33,7 @@ public static class Program
 		int cut = rest.Length;
 		while (cut > 0 && Engine.Find(rest.Substring(0, cut)) == null) cut = rest.LastIndexOf(' ', cut - 1);
 		if (cut <= 0) cut = rest.IndexOf(' ') < 0 ? rest.Length : rest.IndexOf(' ');
-		string[] pathAndValue = { rest.Substring(0, cut), rest.Substring(cut).Trim() };
-		string value = pathAndValue[1];
+		string path = rest.Substring(0, cut), value = rest.Substring(cut).Trim();
 		try
 		{
 			switch (words[0])
@@ -46,11 +45,11 @@ public static class Program
 					button.onClick.Invoke();
 					break;
 				case "type":
-					InputField field = Find<InputField>(pathAndValue[0]);
+					InputField field = Find<InputField>(path);
 					field.text = value;
 					field.onEndEdit.Invoke(value);
 					break;
-				case "slide": Find<Slider>(pathAndValue[0]).value = float.Parse(value, CultureInfo.InvariantCulture); break;
+				case "slide": Find<Slider>(path).value = float.Parse(value, CultureInfo.InvariantCulture); break;
 				case "toggle": Toggle toggle = Find<Toggle>(rest); toggle.isOn = !toggle.isOn; break;
 				case "touch": Input.SetMouseButton(0, true); Engine.Frame(); Input.SetMouseButton(0, false); return;
 				case "frames": Engine.Frames(int.Parse(rest, CultureInfo.InvariantCulture)); return;

@@ -1,5 +1,5 @@
 // Stand-in for the Anti-Cheat Toolkit's obscured value types (CodeStage.AntiCheat.ObscuredTypes): plain
-// values with the implicit conversions, ++ and ToString the scripts use. No memory hiding.
+// values with the implicit conversions the scripts use (++ and += go through them). No memory hiding.
 namespace CodeStage.AntiCheat.ObscuredTypes
 {
 	public struct ObscuredInt
@@ -8,8 +8,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		ObscuredInt(int v) { value = v; }
 		public static implicit operator ObscuredInt(int v) => new ObscuredInt(v);
 		public static implicit operator int(ObscuredInt o) => o.value;
-		public static ObscuredInt operator ++(ObscuredInt o) => new ObscuredInt(o.value + 1);
-		public static ObscuredInt operator --(ObscuredInt o) => new ObscuredInt(o.value - 1);
 		public override string ToString() => value.ToString();
 	}
 
@@ -19,7 +17,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		ObscuredLong(long v) { value = v; }
 		public static implicit operator ObscuredLong(long v) => new ObscuredLong(v);
 		public static implicit operator long(ObscuredLong o) => o.value;
-		public override string ToString() => value.ToString();
 	}
 
 	public struct ObscuredFloat
@@ -28,7 +25,6 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		ObscuredFloat(float v) { value = v; }
 		public static implicit operator ObscuredFloat(float v) => new ObscuredFloat(v);
 		public static implicit operator float(ObscuredFloat o) => o.value;
-		public override string ToString() => value.ToString();
 	}
 
 	public struct ObscuredBool
@@ -37,6 +33,5 @@ namespace CodeStage.AntiCheat.ObscuredTypes
 		ObscuredBool(bool v) { value = v; }
 		public static implicit operator ObscuredBool(bool v) => new ObscuredBool(v);
 		public static implicit operator bool(ObscuredBool o) => o.value;
-		public override string ToString() => value.ToString();
 	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the smaller parts of the Unity engine: Color, Debug, Screen, Application, SystemInfo,
 // SleepTimeout, Input (the host sets the mouse button), Sprite (a blank placeholder), renderers,
-// Camera, Canvas, and the attributes the scripts carry.
+// Camera, Canvas, and the namespaces UnityEngine.Advertisements and UnityEngine.Audio that scripts import.
 using System;
 
 namespace UnityEngine
@@ -9,8 +9,7 @@ namespace UnityEngine
 	{
 		public float r, g, b, a;
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color(float r, float g, float b) : this(r, g, b, 1f) { }
-		public static Color white => new Color(1, 1, 1);
+		public static Color white => new Color(1, 1, 1, 1);
 	}
 
 	public static class Debug
@@ -98,5 +97,5 @@ namespace UnityEngine.Advertisements
 namespace UnityEngine.Audio
 {
 	// Imported by SettingScript1 and never called; a type so that the namespace exists.
-	public class AudioMixer : Object { }
+	internal static class AudioMixer { }
 }

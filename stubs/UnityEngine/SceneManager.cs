@@ -255,15 +255,12 @@ namespace UnityEngine.SceneManagement
 				Sprite[] sprites = Enumerable.Range(0, count).Select(i => new Sprite { name = "Sprite" + i }).ToArray();
 				if (t == typeof(Sprite)) return sprites.FirstOrDefault();
 				if (t == typeof(Sprite[])) return sprites;
-				if (t == typeof(List<Sprite>)) return sprites.ToList();
 				throw new ArgumentException("sprites cannot fill a " + t.Name);
 			}
-			if (t == typeof(Vector2) || t == typeof(Vector3) || t == typeof(Color))
+			if (t == typeof(Vector3))
 			{
 				float[] v = raw.Split(',').Select(x => float.Parse(x, inv)).ToArray();
-				if (t == typeof(Vector2)) return new Vector2(v[0], v[1]);
-				if (t == typeof(Vector3)) return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0);
-				return new Color(v[0], v[1], v[2], v.Length > 3 ? v[3] : 1);
+				return new Vector3(v[0], v[1], v.Length > 2 ? v[2] : 0);
 			}
 			Type element = t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
 			if (element != null)
@@ -285,15 +282,9 @@ namespace UnityEngine.SceneManagement
 				o.name = text;
 				return o;
 			}
-			if (t.IsEnum) return Enum.Parse(t, text);
 			if (t == typeof(bool)) return bool.Parse(text);
 			if (t == typeof(int)) return int.Parse(text, inv);
-			if (t == typeof(long)) return long.Parse(text, inv);
 			if (t == typeof(float)) return float.Parse(text, inv);
-			if (t == typeof(double)) return double.Parse(text, inv);
-			MethodInfo conv = t.GetMethods(BindingFlags.Public | BindingFlags.Static)
-				.FirstOrDefault(m => m.Name == "op_Implicit" && m.ReturnType == t && m.GetParameters()[0].ParameterType != t);
-			if (conv != null) return conv.Invoke(null, new[] { Convert(raw, conv.GetParameters()[0].ParameterType, pool) });
 			throw new ArgumentException("cannot set a " + t.Name + " from " + raw);
 		}
 

@@ -1,6 +1,6 @@
 // Stand-in for the two UpdateManager libraries (GokUtil, ValvizoUtil) and their shared global
 // IUpdatable: objects added get UpdateMe() once a frame from the engine stand-in's loop, after the
-// scripts' Update; adding or removing during a frame is safe.
+// scripts' Update; adding or removing during a frame is safe. Both libraries share one list here.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -9,13 +9,13 @@ public interface IUpdatable
 	void UpdateMe();
 }
 
-internal sealed class Updatables
+public abstract class UpdatableList
 {
-	readonly List<IUpdatable> items = new List<IUpdatable>();
-	internal Updatables() { Engine.AfterUpdate += Tick; }
-	internal void Add(IUpdatable u) { if (!items.Contains(u)) items.Add(u); }
-	internal void Remove(IUpdatable u) => items.Remove(u);
-	void Tick()
+	static readonly List<IUpdatable> items = new List<IUpdatable>();
+	static UpdatableList() { Engine.AfterUpdate += Tick; }
+	public static void AddUpdatable(IUpdatable u) { if (!items.Contains(u)) items.Add(u); }
+	public static void RemoveUpdatable(IUpdatable u) => items.Remove(u);
+	static void Tick()
 	{
 		foreach (IUpdatable u in items.ToArray())
 		{
@@ -28,20 +28,10 @@ internal sealed class Updatables
 
 namespace GokUtil.UpdateManager
 {
-	public static class UpdateManager
-	{
-		static readonly Updatables all = new Updatables();
-		public static void AddUpdatable(IUpdatable u) => all.Add(u);
-		public static void RemoveUpdatable(IUpdatable u) => all.Remove(u);
-	}
+	public sealed class UpdateManager : UpdatableList { }
 }
 
 namespace ValvizoUtil.UpdateManager
 {
-	public static class UpdateManager
-	{
-		static readonly Updatables all = new Updatables();
-		public static void AddUpdatable(IUpdatable u) => all.Add(u);
-		public static void RemoveUpdatable(IUpdatable u) => all.Remove(u);
-	}
+	public sealed class UpdateManager : UpdatableList { }
 }
