@@ -63,7 +63,6 @@ public class CloudDataScript {
 	public int battle_bar_id;
 	public int const_waring_plus_num;
 	public int black_level;
-	public int box_pirates2;
 	public int info_opt1;
 	public int max_armor_plus;
 	public int user_id;
@@ -194,7 +193,6 @@ public class CloudDataScript {
 		battle_bar_id = DOS.battle_bar_id;
 		const_waring_plus_num = DOS.const_waring_plus_num;
 		black_level = DOS.black_level;
-		box_pirates2 = DOS.box_pirates2;
 		info_opt1 = DOS.info_opt1;
 		max_armor_plus = DOS.max_armor_plus;
 		user_id = DOS.user_id;
@@ -318,7 +316,6 @@ public class CloudDataScript {
 		DOS.battle_bar_id = battle_bar_id;
 		DOS.const_waring_plus_num = const_waring_plus_num;
 		DOS.black_level = black_level;
-		DOS.box_pirates2 = box_pirates2;
 		DOS.info_opt1 = info_opt1;
 		DOS.max_armor_plus = max_armor_plus;
 		DOS.user_id = user_id;

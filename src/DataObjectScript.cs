@@ -13,6 +13,8 @@ public class DataObjectScript : MonoBehaviour {
 	static DataObjectScript instance;
 	const string SAVE_KEY = "save_data";
 	const string PASS_KEY = "user_password";
+	//フランチャイズ段階はクラウドの資料に載せず、この端末の保存だけに置く
+	const string FRANCHISE_KEY = "box_pirates2";
 	string new_game_data;
 
 	//セーブデータバージョン
@@ -193,6 +195,7 @@ public class DataObjectScript : MonoBehaviour {
 		if (PlayerPrefs.HasKey(SAVE_KEY)) {
 			JsonUtility.FromJson<CloudDataScript>(PlayerPrefs.GetString(SAVE_KEY)).setDOSfromCloud(this);
 			user_password = PlayerPrefs.GetString(PASS_KEY, string.Empty);
+			box_pirates2 = int.Parse(PlayerPrefs.GetString(FRANCHISE_KEY, "0"));
 		}
 	}
 
@@ -206,6 +209,7 @@ public class DataObjectScript : MonoBehaviour {
 	public void Save () {
 		PlayerPrefs.SetString(SAVE_KEY, toJson());
 		PlayerPrefs.SetString(PASS_KEY, user_password);
+		PlayerPrefs.SetString(FRANCHISE_KEY, box_pirates2.ToString());
 		PlayerPrefs.Save();
 	}
 
@@ -215,6 +219,7 @@ public class DataObjectScript : MonoBehaviour {
 		PlayerPrefs.Save();
 		JsonUtility.FromJson<CloudDataScript>(new_game_data).setDOSfromCloud(this);
 		user_password = string.Empty;
+		box_pirates2 = 0;
 		clearTemp();
 	}
 
