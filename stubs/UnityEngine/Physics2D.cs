@@ -6,24 +6,17 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum RigidbodyType2D { Dynamic, Kinematic, Static }
-
 	public class Rigidbody2D : Component
 	{
 		public Vector2 velocity;
-		public float gravityScale = 1f, mass = 1f, angularVelocity;
-		public bool isKinematic;
-		public RigidbodyType2D bodyType;
-		public void AddForce(Vector2 force) => velocity += force / mass * Time.fixedDeltaTime;
-		public void MovePosition(Vector2 p) => transform.position = new Vector3(p.x, p.y, transform.position.z);
+		public void AddForce(Vector2 force) => velocity += force * Time.fixedDeltaTime;
 	}
 
 	public class Collider2D : Behaviour
 	{
 		public bool isTrigger;
-		public Vector2 offset;
 		public Rigidbody2D attachedRigidbody => GetComponentInParent<Rigidbody2D>();
-		internal Vector2 center { get { Vector3 p = transform.TransformPoint(offset); return new Vector2(p.x, p.y); } }
+		internal Vector2 center { get { Vector3 p = transform.position; return new Vector2(p.x, p.y); } }
 		// A collider deactivated, disabled or destroyed drops its contacts: no exit later, a new enter once back.
 		internal override void Disabled() => Physics2D.Drop(this);
 	}

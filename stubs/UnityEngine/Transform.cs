@@ -58,12 +58,12 @@ namespace UnityEngine
 			double a = degrees * Mathf.Deg2Rad, c = System.Math.Cos(a), s = System.Math.Sin(a);
 			return new Vector3((float)(v.x * c - v.y * s), (float)(v.x * s + v.y * c), v.z);
 		}
-		public Vector3 TransformPoint(Vector3 p)
+		internal Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 s = lossyScale;
 			return Turn(new Vector3(p.x * s.x, p.y * s.y, p.z * s.z), worldAngle) + position;
 		}
-		public Vector3 InverseTransformPoint(Vector3 p)
+		internal Vector3 InverseTransformPoint(Vector3 p)
 		{
 			Vector3 s = lossyScale, v = Turn(p - position, -worldAngle);
 			return new Vector3(Div(v.x, s.x), Div(v.y, s.y), Div(v.z, s.z));
