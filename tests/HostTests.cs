@@ -16,6 +16,7 @@ public class HostTests
 	public void LoadsASceneByNameAndShowsItsTexts()
 	{
 		string shown = Run("scene Battle\nshow\nquit\nscene Title\n");
+		Assert.Contains("[scene] Battle", shown);
 		Assert.Contains("Canvas/TextArmor: ", shown);
 		Assert.DoesNotContain("error", shown);
 	}

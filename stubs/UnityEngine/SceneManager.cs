@@ -68,6 +68,7 @@ namespace UnityEngine.SceneManagement
 					foreach (GameObject g in Engine.objects.Where(g => g.transform.parentT == null && !g.keep).ToList()) Engine.DestroyNow(g);
 					active = scene.name;
 					roots.Clear();
+					Engine.Report("scene", active);
 				}
 				Build(scene);
 			}
