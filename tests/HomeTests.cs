@@ -145,4 +145,25 @@ public class HomeTests
 		TestScene.Click(Set0 + "/Button3");
 		Assert.Equal("0,5,5", DOS.chip_set_list1[0]);
 	}
+	[Fact]
+	public void MaxUpRaisesTheCapForTheShownCostPerTapAndStopsAtTopRankOrShortResource()
+	{
+		DataObjectScript DOS = TestScene.Load("Home", d => { ChipsOwned(d, 25, (0, 1, 3), (3, 2, 4)); d.resource = 60; });
+		TestScene.Click(H + "ChipButton");
+		Assert.Equal(NameData.CHIP_NEED + 24, TestScene.RowText(Chips, 1, "Text5"));
+		TestScene.Click(Chips + "/ChipRow(Clone)#1/Button");
+		Assert.Equal(NameData.CHIP_NEED + 30, TestScene.RowText(Chips, 1, "Text5"));
+		TestScene.Click(Chips + "/ChipRow(Clone)#1/Button");
+		Assert.Equal((6, 6), (DOS.chip_list_max[3], (int)DOS.resource));
+		TestScene.Click(Chips + "/ChipRow(Clone)#1/Button");   // 36 needed, 6 held
+		Assert.Equal((6, 6), (DOS.chip_list_max[3], (int)DOS.resource));
+
+		DOS.resource = 100;
+		TestScene.Click(H + "infoPanel/BaiButton");             // x10 on chip 0 (need 1, top rank 5)
+		TestScene.Click(Chips + "/ChipRow(Clone)/Button");
+		Assert.Equal((5, 100 - 3 - 4), (DOS.chip_list_max[0], (int)DOS.resource));
+		Assert.Equal(NameData.CHIP_MAXUP[1], TestScene.RowText(Chips, 0, "Button/Text"));
+		TestScene.Click(Chips + "/ChipRow(Clone)/Button");
+		Assert.Equal((5, 93), (DOS.chip_list_max[0], (int)DOS.resource));
+	}
 }
