@@ -5,7 +5,8 @@ using UnityEngine.SceneManagement;
 /// <summary>
 /// Battle stage controller (tag "SCS"): the comment line, the count of allied ships, the scrolling
 /// backgrounds with the distance and days sailed, and the end of the sortie. When no enemy is left the stage is cleared: the
-/// flagship collects the drops and the fleet goes back to Earth after clear_time seconds.
+/// flagship collects the drops and the fleet goes back to Earth after clear_time seconds, taking the
+/// sortie's distance, days and resources into the game.
 /// </summary>
 public class StageCotrolScript : MonoBehaviour {
 	private DataObjectScript DOS;
@@ -84,6 +85,15 @@ public class StageCotrolScript : MonoBehaviour {
 			clear_time -= Time.deltaTime;
 			if (clear_time <= 0f) {
 				clear_time = 999f;
+				//航行の結果を地球へ（敗北時は GameOverScript が同じことをする）
+				DOS.distance += DOS.clear_distance_num;
+				FunctionScript.DateAdd (DOS.clear_days_num, DOS);
+				DOS.resource += DOS.clear_resource_num;
+				if (DOS.resource > DOS.resource_max) {
+					DOS.resource = DOS.resource_max;
+				}
+				DOS.clearTemp ();
+				DOS.Save ();
 				SceneManager.LoadScene ("Earth");
 			}
 			return;

@@ -10,21 +10,40 @@ public class BattleTests
 	static PlayerSubShipScript[] Escorts() => Object.FindObjectsOfType<PlayerSubShipScript>();
 
 	[Fact]
-	public void FiringKillsTheEnemiesCollectsTheDropsAndTheClearReturnsToEarth()
+	public void FiringKillsTheEnemiesCollectsTheDropsAndTheClearTakesTheSortieToEarthAndNotToTheNextGameOver()
 	{
-		DataObjectScript DOS = TestScene.Load("Battle");
+		DataObjectScript DOS = TestScene.Load("Battle", d => d.clear_days_num = 30);   // a month already sailed
 		int gold = DOS.gold;
 		TestScene.Click("Canvas/MButton");
 		TestScene.Click("Canvas/SButton");
 		TestScene.Click("Canvas/BButton");
 		Assert.True(Player().main_shot_r && Player().sub_shot_r && Player().barrage_shot_r);
-		Engine.Frames(900);
+		StageCotrolScript SCS = FunctionScript.getSCS();
+		for (int i = 0; i < 900 && !SCS.isStageEnd; i++) Engine.Frame();
 		TestScene.Check();
 		Assert.Equal(3, (int)DOS.clear_defeat_num);
 		Assert.True(DOS.enemy_list[0] == 1 && DOS.stage_clear);
-		Assert.True(DOS.gold > gold);
 		Engine.Frames(240);
 		Assert.Equal("Earth", SceneManager.GetActiveScene().name);
+		Assert.Equal((2, 1), ((int)DOS.game_month, (int)DOS.game_date));
+		Assert.True(DOS.gold > gold && DOS.distance > 0 && DOS.resource > 0);
+		int distance = DOS.distance;
+
+		SceneManager.LoadScene("Battle");
+		Engine.Frames(2);
+		Sink(Player());
+		Engine.Frames(305);
+		Assert.Equal(NameData.STAGE_CLEAR1 + 0, TestScene.Text("Canvas/GameOver/GetName"));
+		Assert.Equal(NameData.STAGE_CLEAR2 + (DOS.distance - distance), TestScene.Text("Canvas/GameOver/DistName"));
+		Assert.Equal(string.Empty, TestScene.Text("Canvas/GameOver/EarthResource"));
+	}
+
+	static void Sink(PlayerShip player)
+	{
+		GameObject shot = Pool.GetObjectPool(Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot).GetInstance();
+		shot.transform.position = player.transform.position;
+		shot.GetComponent<Shot1>().ShotStart(0, WeaponData.EnemyShotMode, 0, 0, 1000, 0f, 0, 0f, 0, true, false, false, false, 0, 0f, 0);
+		Engine.Frame();
 	}
 
 	[Fact]
@@ -114,10 +133,7 @@ public class BattleTests
 		Engine.Frame();
 		Assert.Equal(2, player.barrier);
 		Assert.Equal(armor, player.armor);
-		shot.SetActive(true);
-		shot.transform.position = player.transform.position;
-		shot.GetComponent<Shot1>().ShotStart(0, WeaponData.EnemyShotMode, 0, 0, 1000, 0f, 0, 0f, 0, true, false, false, false, 0, 0f, 0);
-		Engine.Frame();
+		Sink(player);
 		Assert.True(player.barrier == 0 && player.armor == 0);
 		GeneralFullCotroller end = Object.FindObjectOfType<GeneralFullCotroller>();
 		Assert.True(end.gameOver);
