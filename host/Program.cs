@@ -51,7 +51,10 @@ public static class Program
 					break;
 				case "slide": Find<Slider>(path).value = float.Parse(value, CultureInfo.InvariantCulture); break;
 				case "toggle": Toggle toggle = Find<Toggle>(rest); toggle.isOn = !toggle.isOn; break;
-				case "touch": Input.SetMouseButton(0, true); Engine.Frame(); Input.SetMouseButton(0, false); return;
+				case "touch":
+					string[] xy = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+					if (xy.Length == 2) Input.mousePosition = new Vector3(float.Parse(xy[0], CultureInfo.InvariantCulture), float.Parse(xy[1], CultureInfo.InvariantCulture));
+					Input.SetMouseButton(0, true); Engine.Frame(); Input.SetMouseButton(0, false); return;
 				case "frames": Engine.Frames(int.Parse(rest, CultureInfo.InvariantCulture)); return;
 				case "show": Show(output); break;
 				default: throw new ArgumentException("unknown command '" + words[0] + "'");

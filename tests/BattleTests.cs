@@ -144,4 +144,29 @@ public class BattleTests
 		Assert.Equal(NameData.GAME_OVER, TestScene.Text("Canvas/GameOver/Title"));
 		Assert.True(DOS.distance > 0);
 	}
+	[Fact]
+	public void ATouchOnTheFieldMovesTheAimAndTheFlagshipTargetsTheEnemyNearestItButATouchRightAfterAButtonDoesNot()
+	{
+		TestScene.Load("Battle");
+		Transform aim = FunctionScript.getAIM().transform;
+		Camera camera = TestScene.Get<Camera>("MainCamera");
+		float unit = camera.orthographicSize * 2f / Screen.height;
+		Input.mousePosition = new Vector3(Screen.width / 2f + (12f - camera.transform.position.x) / unit, Screen.height / 2f - camera.transform.position.y / unit);
+		Assert.Equal("Enemy1", Player().targetShip.name);
+		TestScene.Click("Canvas/MButton");
+		Touch();
+		Assert.Equal(4f, aim.position.x);
+		Engine.Frames(10);
+		Touch();
+		Assert.Equal((12f, 0f), (aim.position.x, aim.position.y));
+		Engine.Frames(60);                          // targets are renewed once a second
+		Assert.Equal("Boss", Player().targetShip.name);
+	}
+
+	static void Touch()
+	{
+		Input.SetMouseButton(0, true);
+		Engine.Frame();
+		Input.SetMouseButton(0, false);
+	}
 }
