@@ -23,15 +23,14 @@ public class ScrollControllerDockSet : MonoBehaviour {
 		
 	public void EquipList(){
 		DOS = FindObjectOfType<DataObjectScript> ();
-		// Clears slots 0-19, or only 10-19 when ten or fewer are present; this writes by index, so
-		// it relies on the list already holding at least 20 entries.
+		// Adds empty slots up to 20 when the list is empty or holds ten or fewer.
 		if (DOS.equip_set_list1.Count <= 0) {
 			for (int i = 0; i < 20; i++) {
-				DOS.equip_set_list1 [i] = string.Empty;
+				DOS.equip_set_list1.Add (string.Empty);
 			}
 		} else if (DOS.equip_set_list1.Count <= 10){
-			for (int j = 10; j < 20; j++) {
-				DOS.equip_set_list1 [j] = string.Empty;
+			for (int j = DOS.equip_set_list1.Count; j < 20; j++) {
+				DOS.equip_set_list1.Add (string.Empty);
 			}
 		}
 

@@ -121,4 +121,16 @@ public class DockTests
 		DOS = TestScene.Restart("Title");
 		Assert.Equal(("", "Fleet A", 1), (DOS.equip_set_list1[0], DOS.equip_set_list_name[0], (int)DOS.ship_no));
 	}
+
+	[Fact]
+	public void ASavedSetListOfTenOrFewerIsFilledUpToTwentySlots()
+	{
+		foreach (int n in new[] { 0, 10 })
+		{
+			DataObjectScript DOS = TestScene.Load("Dock", d => { Owned(d); d.equip_set_list1.RemoveRange(n, 20 - n); });
+			TestScene.Click(D + "SetButton");
+			Assert.Equal(20, DOS.equip_set_list1.Count);
+			Assert.Equal(20, TestScene.Find(D + "infoPanel2/Scroll View/Viewport/Content").transform.childCount);
+		}
+	}
 }
