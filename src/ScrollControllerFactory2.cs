@@ -75,9 +75,10 @@ public class ScrollControllerFactory2 : MonoBehaviour
         }
 
         bool max_flag = false;
-        // Ship number 0 is never upgradable. The indexer throws KeyNotFoundException when
-        // dev_ship_no is missing from dev_ship_list, unless it is 0, because || short-circuits.
-        if ((dev_ship_no == 0) || DOS.dev_ship_list[dev_ship_no] >= DOS.weapon_level_max)
+        // Ship number 0 is never upgradable. A ship missing from dev_ship_list counts as level 0.
+        int dev_lv;
+        DOS.dev_ship_list.TryGetValue(dev_ship_no, out dev_lv);
+        if ((dev_ship_no == 0) || dev_lv >= DOS.weapon_level_max)
         {
             max_flag = true;
         }
@@ -91,7 +92,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
             // Integer division truncates before CeilToInt sees the value, so the ceiling has no
             // effect. Base 1000 at level 3 gives 3000 / 4 = 750.
-            int need_gold = Mathf.CeilToInt(int.Parse(player_data[26]) * DOS.dev_ship_list[dev_ship_no] / 4);
+            int need_gold = Mathf.CeilToInt(int.Parse(player_data[26]) * dev_lv / 4);
             // A negative result means the int multiply overflowed. Both overflow and oversize are
             // capped to gold_max before the discount is applied.
             if (need_gold > DOS.gold_max || need_gold < 0)
@@ -103,7 +104,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
             // Resource cost grows with the square of the level. Base 50 at level 4 gives 50 * 16 /
             // 10 = 80.
-            int need_resource = Mathf.CeilToInt(int.Parse(player_data[20]) * DOS.dev_ship_list[dev_ship_no] * DOS.dev_ship_list[dev_ship_no] / 10);
+            int need_resource = Mathf.CeilToInt(int.Parse(player_data[20]) * dev_lv * dev_lv / 10);
             if (need_resource > DOS.resource_max || need_resource < 0)
             {
                 need_resource = DOS.resource_max;

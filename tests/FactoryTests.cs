@@ -101,4 +101,17 @@ public class FactoryTests
 		TestScene.Click(F + "infoPanel/CloseButton");
 		Assert.False(TestScene.Shown(F + "infoPanel"));
 	}
+
+	[Fact]
+	public void AnOwnedShipWithNoDevelopmentLevelIsEnhancedToLevelOne()
+	{
+		DataObjectScript DOS = TestScene.Load("Factory", D => D.ship_list[5] = 1);   // picked up in battle, never developed
+		TestScene.Click(F + "ShipButton");
+		ScrollControllerFactory2 row = TestScene.Get<ScrollControllerFactory2>(Rows + "/FactoryItem(Clone)");
+		row.devAction();   // ship 0 is never enhanced
+		row.CreateShip(5);
+		Engine.Frame();
+		Assert.Equal(1, DOS.dev_ship_list[5]);
+		Assert.EndsWith(NameData.TENIOHA[8] + 1, Row(1, "Text1"));
+	}
 }
