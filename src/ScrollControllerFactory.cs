@@ -431,9 +431,9 @@ public class ScrollControllerFactory : MonoBehaviour
                     string text7 = string.Empty;
                     string text8 = string.Empty;
 
-                    // The prerequisite level is always read from generator_list, whatever
-                    // require_type is.
-                    int gene_lv = DOS.generator_list[require_no];
+                    // The prerequisite level is read from the list that require_type names.
+                    int gene_lv = (require_type == 0 ? DOS.main_weapon_list : require_type == 1 ? DOS.sub_weapon_list
+                                 : require_type == 2 ? DOS.barrage_weapon_list : DOS.generator_list)[require_no];
 
                     //建造数
                     int get_num = 0;
@@ -448,7 +448,9 @@ public class ScrollControllerFactory : MonoBehaviour
                     text2 =  NameData.EQUIP_GENE_NAME[7] + NameData.TENIOHA[18] + gene_data[2];  //ジェネレータ
 
                     //前提武器LV
-                    text3 = NameData.FACT_DEV_GENE[1] + GeneratorData.getGeneratorData(require_no)[1] + NameData.FACT_DEV_GENE[2]
+                    text3 = NameData.FACT_DEV_GENE[1] + (require_type == 0 ? WeaponData.getWeaponDataMain(require_no)[2]
+                          : require_type == 1 ? WeaponData.getWeaponDataSub(require_no)[2] : require_type == 2 ? WeaponData.getWeaponDataBarrage(require_no)[2]
+                          : GeneratorData.getGeneratorData(require_no)[1]) + NameData.FACT_DEV_GENE[2]
                           + require_lv + NameData.FACT_DEV_GENE[5] + gene_lv + NameData.FACT_DEV_GENE[6];
 
                     text4 = string.Empty;

@@ -408,8 +408,8 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
     public void CreateGenerator(int gene_no)
     {
-        // Fields 6 to 9 mirror the weapon layout. Only the generator list is checked as the
-        // requirement, so field 6 is read but never decides anything.
+        // Fields 6 to 9 mirror the weapon layout. Field 6 picks the list the requirement is
+        // checked in and taken from: 0 to 2 the weapon lists, otherwise the generator list.
         gene_data = GeneratorData.getGeneratorData(gene_no);
 
         int need_watype = int.Parse(gene_data[6]);
@@ -420,8 +420,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
         bool max_flag = false;
 
         for (int i = 0; i < DOS.bai_factory; i++) {
-            // need_wano must be a key in generator_list, otherwise the indexer throws.
-            if ((int)DOS.gold >= need_gold && DOS.generator_list[need_wano] >= need_wanum)
+            // need_wano must be a key in that list, otherwise the indexer throws.
+            if ((int)DOS.gold >= need_gold && (need_watype == 0 ? DOS.main_weapon_list : need_watype == 1 ? DOS.sub_weapon_list
+                                               : need_watype == 2 ? DOS.barrage_weapon_list : DOS.generator_list)[need_wano] >= need_wanum)
             {
                 if (DOS.generator_list.ContainsKey(gene_no))
                 {
@@ -452,11 +453,13 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
     public void ChangeGeneLv(int dev_type, int dev_no, int dev_num, int need_gold)
     {
-        if (DOS.generator_list.ContainsKey(dev_no))
+        var dev_list = dev_type == 0 ? DOS.main_weapon_list : dev_type == 1 ? DOS.sub_weapon_list
+                     : dev_type == 2 ? DOS.barrage_weapon_list : DOS.generator_list;
+        if (dev_list.ContainsKey(dev_no))
         {
             // When need_wano equals gene_no, this subtracts from the level just raised.
-            DOS.generator_list[dev_no] = DOS.generator_list[dev_no] - dev_num;
-            if (DOS.generator_list[dev_no] < 0) { DOS.generator_list[dev_no] = 0; }
+            dev_list[dev_no] = dev_list[dev_no] - dev_num;
+            if (dev_list[dev_no] < 0) { dev_list[dev_no] = 0; }
         }
 
         if ((int)DOS.gold >= need_gold)

@@ -114,4 +114,21 @@ public class FactoryTests
 		Assert.Equal(1, DOS.dev_ship_list[5]);
 		Assert.EndsWith(NameData.TENIOHA[8] + 1, Row(1, "Text1"));
 	}
+
+	[Fact]
+	public void APrerequisiteFromTheOtherTableIsReadAndConsumedThere()
+	{
+		string[] gene1 = GeneratorData.generator_data[1];
+		try
+		{
+			GeneratorData.generator_data[1] = new[] { "1", gene1[1], "2", "1", "1", "1", "0", "0", "1", "100" };   // needs main weapon 0 at Lv1
+			DataObjectScript DOS = TestScene.Load("Factory");
+			TestScene.Click(F + "GeneButton");
+			Assert.Equal(NameData.FACT_DEV_GENE[1] + WeaponData.getWeaponDataMain(0)[2] + NameData.FACT_DEV_GENE[2] + 1 + NameData.FACT_DEV_GENE[5] + 1 + NameData.FACT_DEV_GENE[6], Row(0, "Text3"));
+			Assert.Equal(NameData.FACT_B[1], Row(0, "Button/Text"));
+			Press(0);
+			Assert.Equal((1, 0, 0), (DOS.generator_list[1], DOS.main_weapon_list[0], (int)DOS.gold));
+		}
+		finally { GeneratorData.generator_data[1] = gene1; }
+	}
 }
