@@ -365,6 +365,14 @@ public class ScrollControllerFactory : MonoBehaviour
                   + NameData.FACT_DEV_WEAPON[2] + dev_num + NameData.FACT_DEV_WEAPON[5]
                   + DOS.barrage_weapon_list[dev_no] + NameData.FACT_DEV_WEAPON[6];
         }
+        else if (dev_type == 3)
+        {
+            dev_state = DOS.generator_list[dev_no];
+
+            text3 = NameData.FACT_DEV_WEAPON[1] + GeneratorData.getGeneratorData(dev_no)[1]
+                  + NameData.FACT_DEV_WEAPON[2] + dev_num + NameData.FACT_DEV_WEAPON[5]
+                  + DOS.generator_list[dev_no] + NameData.FACT_DEV_WEAPON[6];
+        }
 
         // A level shortfall takes priority over gold, so a row lacking both shows state 4.
         if (dev_state < dev_num)

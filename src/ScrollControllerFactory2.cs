@@ -219,9 +219,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
             {
                 if ((int)DOS.gold >= need_gold)
                 {
-                    // The required weapon must already be in its list, otherwise the indexer
-                    // throws. Any need_watype outside 0 to 2 never matches, so nothing is built.
-                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum))
+                    // The required weapon or generator must already be in its list, otherwise the
+                    // indexer throws. Any need_watype outside 0 to 3 never matches, so nothing is built.
+                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum) || (need_watype == 3 && DOS.generator_list[need_wano] >= need_wanum))
                     {
                         if (DOS.main_weapon_list.ContainsKey(weapon_no))
                         {
@@ -272,7 +272,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
             {
                 if ((int)DOS.gold >= need_gold)
                 {
-                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum))
+                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum) || (need_watype == 3 && DOS.generator_list[need_wano] >= need_wanum))
                     {
                         if (DOS.sub_weapon_list.ContainsKey(weapon_no))
                         {
@@ -316,7 +316,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
             {
                 if ((int)DOS.gold >= need_gold)
                 {
-                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum))
+                    if ((need_watype == 0 && DOS.main_weapon_list[need_wano] >= need_wanum) || (need_watype == 1 && DOS.sub_weapon_list[need_wano] >= need_wanum) || (need_watype == 2 && DOS.barrage_weapon_list[need_wano] >= need_wanum) || (need_watype == 3 && DOS.generator_list[need_wano] >= need_wanum))
                     {
                         if (DOS.barrage_weapon_list.ContainsKey(weapon_no))
                         {
@@ -373,6 +373,14 @@ public class ScrollControllerFactory2 : MonoBehaviour
             {
                 DOS.barrage_weapon_list[dev_no] = DOS.barrage_weapon_list[dev_no] - dev_num;
                 if (DOS.barrage_weapon_list[dev_no] < 0) { DOS.barrage_weapon_list[dev_no] = 0; }
+            }
+        }
+        else if (dev_type == 3)
+        {
+            if (DOS.generator_list.ContainsKey(dev_no))
+            {
+                DOS.generator_list[dev_no] = DOS.generator_list[dev_no] - dev_num;
+                if (DOS.generator_list[dev_no] < 0) { DOS.generator_list[dev_no] = 0; }
             }
         }
 

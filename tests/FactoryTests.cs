@@ -118,7 +118,7 @@ public class FactoryTests
 	[Fact]
 	public void APrerequisiteFromTheOtherTableIsReadAndConsumedThere()
 	{
-		string[] gene1 = GeneratorData.generator_data[1];
+		string[] gene1 = GeneratorData.generator_data[1], main1 = WeaponData.weapon_data_main[1];
 		try
 		{
 			GeneratorData.generator_data[1] = new[] { "1", gene1[1], "2", "1", "1", "1", "0", "0", "1", "100" };   // needs main weapon 0 at Lv1
@@ -128,7 +128,17 @@ public class FactoryTests
 			Assert.Equal(NameData.FACT_B[1], Row(0, "Button/Text"));
 			Press(0);
 			Assert.Equal((1, 0, 0), (DOS.generator_list[1], DOS.main_weapon_list[0], (int)DOS.gold));
+
+			WeaponData.weapon_data_main[1] = (string[])main1.Clone();
+			WeaponData.weapon_data_main[1][22] = "3";   // needs generator 2 at Lv1
+			WeaponData.weapon_data_main[1][23] = "2";
+			DOS.gold = 200;
+			TestScene.Click(F + "MainButton");
+			Assert.Equal(NameData.FACT_DEV_WEAPON[1] + GeneratorData.getGeneratorData(2)[1] + NameData.FACT_DEV_WEAPON[2] + 1 + NameData.FACT_DEV_WEAPON[5] + 1 + NameData.FACT_DEV_WEAPON[6], Row(1, "Text3"));
+			Assert.Equal(NameData.FACT_B[1], Row(1, "Button/Text"));
+			Press(1);
+			Assert.Equal((1, 0, 0), (DOS.main_weapon_list[1], DOS.generator_list[2], (int)DOS.gold));
 		}
-		finally { GeneratorData.generator_data[1] = gene1; }
+		finally { GeneratorData.generator_data[1] = gene1; WeaponData.weapon_data_main[1] = main1; }
 	}
 }
