@@ -35,14 +35,14 @@ public class ScrollControllerBase : MonoBehaviour {
             consort_limit = 20;
         }
 
-        // The loop index i is the row key, while player_data[0] is the ship number used for the
-        // DOS dictionaries; the two need not match.
+        // player_data[0] is the ship number used for the DOS dictionaries and as the row key; the
+        // loop index i need not match it.
         for(int i = 0;i < PlayerData.player_data.Length;i++){//リストの中から探す
             player_data = PlayerData.player_data[i];//初期データを作る
             bool base_ship_dock = false;//dock開放可否
 
             // Ships with no consortship_list entry, or a negative count, get no row.
-            if(DOS.consortship_list.ContainsKey(i) && DOS.consortship_list[i] >= 0){
+            if(DOS.consortship_list.ContainsKey(int.Parse(player_data[0])) && DOS.consortship_list[int.Parse(player_data[0])] >= 0){
                 base_ship_dock = true;
             }else{
                 continue;
@@ -75,7 +75,7 @@ public class ScrollControllerBase : MonoBehaviour {
             string item_text5 = "";
             string item_text6 = "";
             string item_text7 = "";
-            string item_key = i.ToString();
+            string item_key = int.Parse(player_data[0]).ToString();
 
             if(base_ship_dock){
                 // With info_opt1 set to 1, ships whose count is 0 are hidden.
@@ -132,7 +132,7 @@ public class ScrollControllerBase : MonoBehaviour {
 		// content.
 		item.SetParent(this.transform,false);
 
-		// The Key text holds the row index that ScrollControllerBase2 reads back when a button is
+		// The Key text holds the ship number that ScrollControllerBase2 reads back when a button is
 		// pressed.
 		foreach(Transform child in item){
 			if(child.name == "Image1"){

@@ -92,4 +92,21 @@ public class StationTests
 		TestScene.Click(Sets + "0/Button2");
 		Assert.Equal("", TestScene.Restart("Title").ship_set_list1[0]);
 	}
+
+	[Fact]
+	public void AModelIsListedAndChosenByItsNumberWhereverItsRowStands()
+	{
+		string[][] table = PlayerData.player_data;
+		try
+		{
+			PlayerData.player_data = (string[][])table.Clone();
+			(PlayerData.player_data[1], PlayerData.player_data[2]) = (table[2], table[1]);
+			DataObjectScript DOS = TestScene.Load("Station", d => { Fleet(d, 0, 1); d.consortship_list.Remove(1); });
+			TestScene.Click(B + "ShipButton");
+			Assert.StartsWith("试作宇宙战斗机X0", TestScene.Text(Rows + "0/Text1"));
+			TestScene.Click(Rows + "0/Button");
+			Assert.Equal(NameData.DOCK_NAME + "试作宇宙战斗机X0", TestScene.Text(B + "ShipButton/Text"));
+		}
+		finally { PlayerData.player_data = table; }
+	}
 }
