@@ -965,16 +965,14 @@ public class ScrollController : MonoBehaviour
                          , string item_text0, string item_text1, string item_text2, string item_text3
                          , string item_text4, string item_text5, string item_text6, string item_text7, string item_text8, string item_text31, string item_text11, string item_text51, string item_text71)
     {
-        // Incremented before the range test, so the first entry on page 0 has count 1 and the
-        // window is effectively counts 1..49 for page 0. Changing the order of this line and the
-        // test shifts which entries land on each page.
+        // Incremented before the range test, so the first entry on page 0 has count 1.
         OnePageCount++;
 
         // Paging gate: every entry bumps OnePageCount, but only those with count in
-        // [OnePageNum*lib_page, OnePageNum*(lib_page+1)) are instantiated. With OnePageNum 50 and
-        // lib_page 1, counts 50..99 are built. The first entry past the page sets LIB_PAGE_SET,
+        // (OnePageNum*lib_page, OnePageNum*(lib_page+1)] are instantiated. With OnePageNum 50 and
+        // lib_page 1, counts 51..100 are built. The first entry past the page sets LIB_PAGE_SET,
         // which marks that a next page exists; entries after that are counted and skipped.
-        if (OnePageCount >= OnePageNum * (DOS.lib_page + 1))
+        if (OnePageCount > OnePageNum * (DOS.lib_page + 1))
         {
             if (!DOS.LIB_PAGE_SET)
             {
@@ -983,7 +981,7 @@ public class ScrollController : MonoBehaviour
             //次ページはここまで
             return;
         }
-        else if (OnePageCount < (OnePageNum * DOS.lib_page))
+        else if (OnePageCount <= (OnePageNum * DOS.lib_page))
         {
             //まだ前ページの時
             return;

@@ -96,16 +96,16 @@ public class LibraryTests
 		DataObjectScript DOS = TestScene.Load("Library");
 		int n = EnemyData.enemy_data.Length, last = n / 50;
 		TestScene.Click(L + "EnemyButton");
-		Assert.Equal(49, RowCount);                     // the count starts at 1, so page 1 holds No.0-48
+		Assert.Equal(50, RowCount);                     // page 1 holds No.0-49
 		TestScene.Click(L + "infoPanel/PrePageButton");
 		Assert.Equal("1", TestScene.Text(L + "infoPanel/PageText"));
 		TestScene.Click(L + "infoPanel/NextPageButton");
 		Assert.Equal(50, RowCount);
-		Assert.Equal(NameData.NOPOCHI + EnemyData.enemy_data[49][0], Row(0, "Text0"));
+		Assert.Equal(NameData.NOPOCHI + EnemyData.enemy_data[50][0], Row(0, "Text0"));
 		TestScene.Click(L + "infoPanel/NextPageButton", last + 2);
 		Assert.Equal(last, (int)DOS.lib_page);
 		Assert.Equal((last + 1).ToString(), TestScene.Text(L + "infoPanel/PageText"));
-		Assert.Equal(n - 50 * last + 1, RowCount);
+		Assert.Equal(n - 50 * last, RowCount);
 		TestScene.Click(L + "infoPanel/CloseButton");
 		Assert.Equal(0, (int)DOS.lib_page);
 	}
