@@ -109,4 +109,13 @@ public class LibraryTests
 		TestScene.Click(L + "infoPanel/CloseButton");
 		Assert.Equal(0, (int)DOS.lib_page);
 	}
+
+	[Fact]
+	public void TheLastStarReactorTierKeepsTheStepOfItsBlock()
+	{
+		TestScene.Load("Library", DOS => { for (int g = 77; g <= 79; g++) DOS.generator_list[g] = 1; });
+		TestScene.Click(L + "GeneButton");
+		int Speed(int row) => int.Parse(Row(row, "Text5").Substring(NameData.EQUIP_GENE_NAME[3].Length));
+		Assert.Equal(Speed(2) - Speed(1), Speed(3) - Speed(2));   // rows: generators 2, 77, 78, 79
+	}
 }
