@@ -134,10 +134,10 @@ public class ScrollControllerFactory : MonoBehaviour
                     // (100 - 20) / 100 = 0.8.
                     float down = (100 - DOS.ship_list[i] / 2) / 100f;
 
-                    // The product is integer-divided before CeilToInt. For example, base 1000 at
-                    // level 3 gives 3000 / 4 = 750.
+                    // The quotient is rounded up. For example, base 1000 at level 3 gives 3000 / 4
+                    // = 750, and base 1001 gives 751.
                     int gold2 = Mathf.CeilToInt(int.Parse(player_data[26])
-                                                   * DOS.dev_ship_list[i] / 4);
+                                                   * DOS.dev_ship_list[i] / 4f);
 
                     // A negative value means the int product wrapped around. Both that and an
                     // over-max value clamp to gold_max, and then the discount is not applied.
@@ -153,7 +153,7 @@ public class ScrollControllerFactory : MonoBehaviour
                     // Resource grows with the square of the level. For example, base 500 at level
                     // 3 gives 500 * 3 * 3 / 10 = 450, or 360 after a 0.8 discount.
                     int resource = Mathf.CeilToInt(int.Parse(player_data[20])
-                                                      * DOS.dev_ship_list[i] * DOS.dev_ship_list[i] / 10);
+                                                      * DOS.dev_ship_list[i] * DOS.dev_ship_list[i] / 10f);
 
                     // This clamp works the same way as the gold clamp: overflow or an over-max
                     // value gives resource_max without the discount.

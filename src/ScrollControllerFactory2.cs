@@ -90,9 +90,9 @@ public class ScrollControllerFactory2 : MonoBehaviour
             // / 100 = 0.85, and 31 also gives 0.85.
             float magni = (100 - DOS.ship_list[dev_ship_no] / 2) / 100.0f;
 
-            // Integer division truncates before CeilToInt sees the value, so the ceiling has no
-            // effect. Base 1000 at level 3 gives 3000 / 4 = 750.
-            int need_gold = Mathf.CeilToInt(int.Parse(player_data[26]) * dev_lv / 4);
+            // The quotient is rounded up. Base 1000 at level 3 gives 3000 / 4 = 750, and base 1001
+            // gives 751.
+            int need_gold = Mathf.CeilToInt(int.Parse(player_data[26]) * dev_lv / 4f);
             // A negative result means the int multiply overflowed. Both overflow and oversize are
             // capped to gold_max before the discount is applied.
             if (need_gold > DOS.gold_max || need_gold < 0)
@@ -104,7 +104,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
             // Resource cost grows with the square of the level. Base 50 at level 4 gives 50 * 16 /
             // 10 = 80.
-            int need_resource = Mathf.CeilToInt(int.Parse(player_data[20]) * dev_lv * dev_lv / 10);
+            int need_resource = Mathf.CeilToInt(int.Parse(player_data[20]) * dev_lv * dev_lv / 10f);
             if (need_resource > DOS.resource_max || need_resource < 0)
             {
                 need_resource = DOS.resource_max;

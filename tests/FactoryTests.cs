@@ -33,9 +33,9 @@ public class FactoryTests
 		Assert.Equal(1, DOS.subship_list[2]);
 		Assert.Equal(0, DOS.consortship_list[2]);
 
-		// enhance: gold base*lv/4 and resource base*lv²/10, each less half the proficiency in percent
+		// enhance: gold base*lv/4 and resource base*lv²/10 rounded up, each less half the proficiency in percent
 		string[] s1 = PlayerData.player_data[1];
-		int gold = Mathf.CeilToInt(Cost(s1, 26) * 3 / 4 * 0.95f), res = Mathf.CeilToInt(Cost(s1, 20) * 9 / 10 * 0.95f);
+		int gold = Mathf.CeilToInt(Mathf.CeilToInt(Cost(s1, 26) * 3 / 4f) * 0.95f), res = Mathf.CeilToInt(Mathf.CeilToInt(Cost(s1, 20) * 9 / 10f) * 0.95f);
 		Assert.Equal(NameData.NAME_EGOLD + FunctionScript.changeNumberToS(gold), Row(1, "Text5"));
 		Press(1);
 		Assert.Equal(100000 - build - gold, (int)DOS.gold);
