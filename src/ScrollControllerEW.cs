@@ -128,9 +128,9 @@ public class ScrollControllerEW : MonoBehaviour {
 			,item_text3
 			,item_text4
 			,item_text5
+			,string.Empty
 			,item_text7
 			,item_text8
-			,string.Empty
 			,item_key
 			
 		);
