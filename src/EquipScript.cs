@@ -126,15 +126,14 @@ public class EquipScript : MonoBehaviour {
                     if (ec.name == "EquipWeaponNum") {
                         numWText = ec.gameObject.GetComponent<Text>();
                         // The count excludes the -1 "nothing equipped" key that Start adds, so
-                        // max_num is the number of real weapons. It is read before that key is
-                        // inserted, which means it is only right when the key was already saved
-                        // earlier.
+                        // max_num is the number of real weapons, whether or not that key was
+                        // already saved.
                         if (DOS.equip_mode == 0) {
-                            max_num = DOS.main_weapon_list.Keys.Count - 1;
+                            max_num = DOS.main_weapon_list.Keys.Count - (DOS.main_weapon_list.ContainsKey(-1) ? 1 : 0);
                         } else if (DOS.equip_mode == 1) {
-                            max_num = DOS.sub_weapon_list.Keys.Count - 1;
+                            max_num = DOS.sub_weapon_list.Keys.Count - (DOS.sub_weapon_list.ContainsKey(-1) ? 1 : 0);
                         } else if (DOS.equip_mode == 2) {
-                            max_num = DOS.barrage_weapon_list.Keys.Count - 1;
+                            max_num = DOS.barrage_weapon_list.Keys.Count - (DOS.barrage_weapon_list.ContainsKey(-1) ? 1 : 0);
                         }
                     }
                     if (ec.name == "infoPanel") {
@@ -503,6 +502,7 @@ public class EquipScript : MonoBehaviour {
         titleText.text = NameData.EQUIP_NAME[0] + NameData.NAME_NOTTHING;
         typeText.text = NameData.EQUIP_NAME[1];
         nameText.text = NameData.EQUIP_NAME[2];
+        levelText.text = NameData.EQUIP_NAME[12];
         speedText.text = NameData.EQUIP_NAME[3];
         powerText.text = NameData.EQUIP_NAME[4];
         penetrateText.text = NameData.EQUIP_NAME[5];

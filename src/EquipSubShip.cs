@@ -76,9 +76,9 @@ public class EquipSubShip : MonoBehaviour
                     if (child2.name == "EquipSubShipNum")
                     {
                         numText = child2.gameObject.GetComponent<Text>();
-                        // Counts the keys as they are now, before key -1 is added below, and is
+                        // Counts the keys other than -1, which is added below if not yet saved;
                         // not recomputed when the list changes later.
-                        max_num = DOS.subship_list.Keys.Count -1;
+                        max_num = DOS.subship_list.Keys.Count - (DOS.subship_list.ContainsKey(-1) ? 1 : 0);
                     }
                     if (child2.name == "infoPanel")
                     {
