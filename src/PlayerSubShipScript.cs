@@ -1206,11 +1206,10 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 			//シールド▲
 			if (barrier > 0) {
 				barrier = barrier - enemyexplosion.power;
-				if (barrier < 0) {
-					// Adding the negative barrier leaves only the part the shield could not stop.
-					// Example: barrier 4 and power 10 give barrier -6, so power becomes 4 +
-					// (-6)... that is 10 - 6 = 4 left for armour.
-					enemyexplosion.power = enemyexplosion.power + barrier;
+				if (barrier <= 0) {
+					// The negative barrier is the part the shield could not stop (none at 0).
+					// Example: barrier 4 and power 10 give barrier -6, so 6 is left for armour.
+					enemyexplosion.power = barrier * -1;
 					barrier = 0;
 				}
 				

@@ -81,6 +81,31 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void AnEscortsArmourTakesOnlyWhatAnExplosionHasBeyondTheShield()
+	{
+		DataObjectScript DOS = TestScene.Load("Battle", d => { d.dev_ship_list[5] = 0; d.consortship_list[5] = 2; d.battle_bar_id = 1; });
+		PlayerSubShipScript[] escorts = Escorts();
+		escorts[1].transform.position += new Vector3(0f, 5f, 0f);
+		Bar[] bars = escorts[0].GetComponentsInChildren<Bar>(), bars1 = escorts[1].GetComponentsInChildren<Bar>();   // armour, shield
+		float armor = bars[0].point;
+		Blast(escorts[0], (int)bars[1].point + 6);
+		Blast(escorts[1], (int)bars1[1].point);
+		Assert.Equal((armor - 6, 0f, armor, 0f), (bars[0].point, bars[1].point, bars1[0].point, bars1[1].point));
+	}
+
+	static void Blast(Component at, int power, int n = 1)
+	{
+		GameObject prefab = Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot.GetComponent<Shot1>().explosion;
+		for (int i = 0; i < n; i++)
+		{
+			GameObject blast = PoolE.GetObjectPool(prefab).GetInstance();
+			blast.transform.position = at.transform.position;
+			blast.GetComponent<Explosion>().setSpriteTime(5, 2, power, true);
+		}
+		Engine.Frame();
+	}
+
+	[Fact]
 	public void OrdersReachTheEscortGroups()
 	{
 		DataObjectScript DOS = TestScene.Load("Battle", d => { d.dev_ship_list[5] = 0; d.consortship_list[5] = 1; d.earth_level = 10; d.setting_list[6] = 1; });
