@@ -148,6 +148,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 	private int damage_out = 0;
 	private bool isClear = false;
 	private bool isBack = false;
+	private bool isEnd = false;
 	
 	public float auto_update_time;
 	public float auto_update_time_ini = 3f;
@@ -1244,8 +1245,9 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 	
 	public void playerEnd(int mode){
 		// moveRight sets isClear, so a ship leaving after a clear is never exploded or counted as
-		// lost here.
-		if (isClear == false) {
+		// lost here; isEnd keeps a second hit before the deferred Destroy from counting it again.
+		if (isClear == false && isEnd == false) {
+			isEnd = true;
 			SCS = FunctionScript.getSCS ();
 			spaceship.Explosion (this.transform, explosion_no, isExplosionOut);
 			

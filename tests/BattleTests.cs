@@ -81,7 +81,7 @@ public class BattleTests
 	}
 
 	[Fact]
-	public void AnEscortsArmourTakesOnlyWhatAnExplosionHasBeyondTheShield()
+	public void AnEscortsArmourTakesOnlyWhatAnExplosionHasBeyondTheShieldAndTwoHitsThatSinkItCountOnce()
 	{
 		DataObjectScript DOS = TestScene.Load("Battle", d => { d.dev_ship_list[5] = 0; d.consortship_list[5] = 2; d.battle_bar_id = 1; });
 		PlayerSubShipScript[] escorts = Escorts();
@@ -91,6 +91,11 @@ public class BattleTests
 		Blast(escorts[0], (int)bars[1].point + 6);
 		Blast(escorts[1], (int)bars1[1].point);
 		Assert.Equal((armor - 6, 0f, armor, 0f), (bars[0].point, bars[1].point, bars1[0].point, bars1[1].point));
+
+		StageCotrolScript SCS = FunctionScript.getSCS();
+		int coships = SCS.coship_num;
+		Blast(escorts[0], 1000, 2);                 // two hits in one step sink it once
+		Assert.Equal((1, coships - 1), (DOS.consortship_list[5], SCS.coship_num));
 	}
 
 	static void Blast(Component at, int power, int n = 1)
