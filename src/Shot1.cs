@@ -467,10 +467,10 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 			Targetting();
 			
 			if(targetShip != null) {
-				// Aims the child toward the target; the shot_mode factor accounts for the mirrored
-				// facing.
+				// Aims the child toward the target from the unturned facing, as the rotation is
+				// absolute; the shot_mode factor accounts for the mirrored facing.
 				var targetVector = (targetShip.transform.position - transform.position).normalized;  //向かう方向
-				obj.transform.rotation = Quaternion.FromToRotation(transform.right * shot_mode, targetVector);
+				obj.transform.rotation = Quaternion.FromToRotation(new Vector3(shot_mode, 0, 0), targetVector);
 			}
 			
 			Shot1 shot = obj.GetComponent<Shot1>();

@@ -98,6 +98,27 @@ public class BattleTests
 		Assert.Equal((1, coships - 1), (DOS.consortship_list[5], SCS.coship_num));
 	}
 
+	[Fact]
+	public void AFollowUpShotOfAnEnemyShotTurnedByHomingFliesAtItsTarget()
+	{
+		TestScene.Load("Battle");
+		string[] row = WeaponData.weapon_data_barrage[0];
+		row[27] = "0,0";                            // barrage 0 (homing) fires main 0 as it ends
+		try
+		{
+			GameObject obj = Pool.GetObjectPool(Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot).GetInstance();
+			float x = Player().transform.position.x + 8f;
+			obj.transform.position = new Vector3(x, Player().transform.position.y, 0f);
+			Shot1 shot = obj.GetComponent<Shot1>();
+			shot.ShotStart(0, WeaponData.EnemyShotMode, 2, 0, 0, 0f, 0, 0f, 0, true, false, false, true, 0, 0f, 0);
+			shot.lifeTime = 0.1f;
+			Engine.Frame();
+			Shot1 child = Object.FindObjectsOfType<Shot1>().Single(s => s.weapon_code == 0 && Mathf.Abs(s.transform.position.x - x) < 1f);
+			Assert.True(child.rd2.velocity.x < -7f);
+		}
+		finally { row[27] = "-1"; }
+	}
+
 	static void Blast(Component at, int power, int n = 1)
 	{
 		GameObject prefab = Object.FindObjectOfType<EnemyShip>().GetComponent<SpaceShip>().shot.GetComponent<Shot1>().explosion;
