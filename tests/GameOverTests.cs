@@ -27,6 +27,18 @@ public class GameOverTests
 		Assert.Equal(new[] { 120, 100, 1 }, new[] { (int)DOS.distance, (int)DOS.resource, (int)DOS.game_over_num });
 	}
 
+	[Fact]
+	public void EachGameOverShowsTheInterstitialOnceItHasLoaded()
+	{
+		TestScene.Load("GameOver");
+		int shown = Shown();
+		UnityEngine.SceneManagement.SceneManager.LoadScene("GameOver");
+		Engine.Frames(2);
+		Assert.Equal(shown + 1, Shown());
+	}
+
+	static int Shown() => int.Parse(Engine.Reports.Single(r => r.StartsWith("interstitial ad: shown")).Split(' ')[3]);
+
 	// area 41 is a bombing range (area kind 6): one-punch counters reset and no loss counted, unless the id-24/31 title wins
 	[Theory]
 	[InlineData(0, 24, 0, false, 1)]
