@@ -93,8 +93,8 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 	}
 
 	/// <summary>
-	/// Must be called on each launch or reuse: it re-reads every stat, resets collider, trail and
-	/// velocity, and schedules Destroy unless isPool.
+	/// Must be called on each launch or reuse: it re-reads every stat, resets target, collider, trail
+	/// and velocity, and schedules Destroy unless isPool.
 	/// </summary>
 	public void ShotStart(int weapon_no_parm, int mode, int weapon_code_parm, int from_shot_parm
 	, int power_plus_parm, float time_plus_parm, int speed_plus_parm, float sanpu_per_parm
@@ -162,6 +162,7 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 
 		homing = float.Parse(weapon_data[8]);
 
+		targetShip = null;
 		if(homing > 0 && isHorming == true) {
 			Targetting();
 		}
@@ -421,7 +422,8 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 	}
 
 	void OnDestroy() {
-		if(isPool == false) {
+		// An inactive shot was parked by toPool, which has put out its explosion already.
+		if(isPool == false && gameObject.activeSelf) {
 			explosionout();
 		}
 	}
@@ -583,7 +585,7 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 	public void Targetting() {
 		
 		// Player shots (mode 1) prefer the player's chosen target and otherwise fall back to the
-		// first enemy. A target is never replaced once set.
+		// first enemy. A target is never replaced once set in a launch.
 		if(targetShip == null && shot_mode == 1) {
 
 			PlayerShip playerShip = FunctionScript.getPlayerShip();
@@ -643,7 +645,7 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 		// toward the target; the sign comes from DeltaAngle.
 		if (Mathf.Abs(angleB) < 1f) {
 			
-		} else if (angleB > homing) {
+		} else if (angleB > 0) {
 			angle += homing;
 		} else {
 			angle -= homing;
