@@ -51,8 +51,10 @@ public class BossAlertScript : MonoBehaviour {
         }
         alertText.text = disptext;
 
-        // The text is hidden first so the first toggle in Blink turns it on.
+        // The text is hidden first so the first toggle in Blink turns it on; a blink still
+        // running from an earlier call is stopped so only one toggles it.
         alertText.enabled = false;
+        StopCoroutine("Blink");
         StartCoroutine("Blink");
     }
 

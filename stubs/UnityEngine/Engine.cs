@@ -156,6 +156,11 @@ namespace UnityEngine
 			Step(c);
 			return c;
 		}
+		internal static void StopCoroutines(MonoBehaviour owner, string method)
+		{
+			foreach (Coroutine c in routines)
+				if (c.owner == owner && c.method == method) c.done = true;
+		}
 		static void Resume(Coroutine c)
 		{
 			if (c.done) return;

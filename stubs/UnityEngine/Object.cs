@@ -148,6 +148,7 @@ namespace UnityEngine
 		internal object waitFor;
 		internal int frame;
 		internal bool done;
+		internal string method;
 	}
 
 	public class MonoBehaviour : Behaviour
@@ -156,8 +157,12 @@ namespace UnityEngine
 		public Coroutine StartCoroutine(string methodName)
 		{
 			MethodInfo m = Engine.Message(GetType(), methodName, 0) ?? throw new MissingMethodException(GetType().Name, methodName);
-			return StartCoroutine((IEnumerator)m.Invoke(this, null));
+			Coroutine c = StartCoroutine((IEnumerator)m.Invoke(this, null));
+			c.method = methodName;
+			return c;
 		}
+		/// <summary>Stops this behaviour's coroutines started by the name methodName.</summary>
+		public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, methodName);
 	}
 
 	public sealed class WaitForSeconds
