@@ -196,17 +196,16 @@ public class EarthCaltureScript : MonoBehaviour {
                     outPresent();
                     DOS.Save();
                     // An empty reward string chooses dialogue group 3, otherwise group 7 with the
-                    // reward text added; the cap case also reaches this check with an empty
-                    // string, so group 3 overwrites group 4's message.
+                    // reward text added.
                     getpoint_comm = EarthLevelData.getEarthPoint((int)DOS.earth_level);
-                }
-                if (getpoint_comm == string.Empty)
-                {
-                    dispComment(3, 0, false, getpoint_comm);
-                }
-                else
-                {
-                    dispComment(7, 0, false, getpoint_comm);
+                    if (getpoint_comm == string.Empty)
+                    {
+                        dispComment(3, 0, false, getpoint_comm);
+                    }
+                    else
+                    {
+                        dispComment(7, 0, false, getpoint_comm);
+                    }
                 }
                 
             }

@@ -72,7 +72,7 @@ public class HQCultureTests
 	[Fact]
 	public void InvestmentIsRefusedForPopulationGoldAndTheCapWithNothingSpent()
 	{
-		foreach (var (pop, gold, max, line) in new[] { (74, 1000, 300, 5), (1000, 124, 300, 2), (1000, 1000, 2, 3) })
+		foreach (var (pop, gold, max, line) in new[] { (74, 1000, 300, 5), (1000, 124, 300, 2), (1000, 1000, 2, 4) })
 		{
 			DataObjectScript DOS = TestScene.Load("Culture", d => { d.earth_level = 2; d.earth_max = max; d.population = pop; d.gold = gold; });
 			TestScene.Click(C + "UpButton");
