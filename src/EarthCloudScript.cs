@@ -667,7 +667,15 @@ public class EarthCloudScript : MonoBehaviour
         yield return StartCoroutine(WaitForRequest(www, timeoutsec));
         string return_text = www.text;
         string[] data_text_end = Regex.Split(return_text, "EOF");
-        CDS_SAVE = JsonUtility.FromJson<CloudDataScript>(data_text_end[0]);
+        // An answer that is not a save (an error text) finds no data.
+        try
+        {
+            CDS_SAVE = JsonUtility.FromJson<CloudDataScript>(data_text_end[0]);
+        }
+        catch (Exception)
+        {
+            CDS_SAVE = null;
+        }
         EarthCloudYearName.text = NameData.REKI;
         EarthCloudLevelName.text = NameData.NAME_LEVEL;
         EarthCloudGoldName.text = NameData.GOLD_E;

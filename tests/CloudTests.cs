@@ -118,7 +118,7 @@ public class CloudTests
 	}
 
 	[Fact]
-	public void AnErrorReplyShowsNameTakenAndAFailedServerCannotConnect()
+	public void AnErrorReplyShowsNameTakenOrNoSaveAndAFailedServerCannotConnect()
 	{
 		new HttpClient().PostAsync(CommonData.server_name + CommonData.server_user_create,
 			new FormUrlEncodedContent(new Dictionary<string, string> { ["user_name"] = "Taken" })).Result.EnsureSuccessStatusCode();
@@ -136,6 +136,12 @@ public class CloudTests
 			foreach (string f in new[] { "InputID", "InputName", "InputPass" }) TestScene.Type(P + f, "1");
 			Send("SendLoadDataButton");
 			Assert.Equal(Cloud(1, 2), Comment("CommentLoad"));
+			using var fake = new HttpListener();                 // a server that answers the look-up with an error text
+			fake.Prefixes.Add(CommonData.server_name);
+			fake.Start();
+			fake.BeginGetContext(r => { var c = fake.EndGetContext(r); c.Response.OutputStream.Write("ERROR"u8); c.Response.Close(); }, null);
+			Send("SendLoadDataButton");
+			Assert.Equal(Cloud(1, 12), Comment("CommentLoad"));
 		}
 		finally { server = new CloudServer(port); }
 	}
