@@ -41,7 +41,7 @@ public class HumansScript : MonoBehaviour {
 			targetPosition = GetRandomPositionOnLevel();
 		}
 		//move
-		UnityEngine.Vector2 d_point = new UnityEngine.Vector2(targetPosition.x,targetPosition.y).normalized;
+		UnityEngine.Vector2 d_point = new UnityEngine.Vector2(targetPosition.x-transform.position.x,targetPosition.y-transform.position.y).normalized;
 		rb2d.velocity = d_point * speed;
 		// Keeps the figure in screen pixels: x from 0 to Screen.width, y in the lower half.
 		this.transform.position = new UnityEngine.Vector3(Mathf.Clamp(this.transform.position.x, 0, Screen.width), Mathf.Clamp(this.transform.position.y, 0, Screen.height/2), this.transform.position.z);

@@ -83,6 +83,18 @@ public class EarthTests
 	}
 
 	[Fact]
+	public void APersonWalksFromWhereItStandsTowardItsTarget()
+	{
+		TestScene.Load("Earth", d => { Day(d, 3, 2); d.population = 1; });
+		HumansScript h = Object.FindObjectOfType<HumansScript>();
+		typeof(HumansScript).GetField("targetPosition", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(h, new Vector3(100, 300, 0));
+		h.transform.position = new Vector3(500, 300, 0);
+		Engine.Frame();
+		Vector2 v = h.GetComponent<Rigidbody2D>().velocity;
+		Assert.True(v.x < -19.9f && System.Math.Abs(v.y) < 0.1f, v.x + "," + v.y);   // straight left, at full speed
+	}
+
+	[Fact]
 	public void BarPatronsTalkInTurnAndLateTopicsWaitForTheirArea()
 	{
 		const string B = "Canvas/Bar/";
