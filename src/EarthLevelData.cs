@@ -90,9 +90,8 @@ new string[] {"71","295","难易度：布鲁克姆","布鲁克姆级难易度解
 
 	/// <summary>
 	/// English {title, description} pairs, copied over columns 2 and 3 of earth_level_data by row
-	/// index. This table has one row fewer than the Chinese one and leaves out the entry at level
-	/// 80, so from level 80 on each English text lands one row earlier. The last Chinese row keeps
-	/// its Chinese text.
+	/// index. This table ends three rows before the Chinese one, so the last three Chinese rows keep
+	/// their Chinese text.
 	/// </summary>
 	public static string[][] earth_level_data_eng = new string[][] {
 new string[] {"Formation:Charge","Charge the target."},
@@ -112,18 +111,20 @@ new string[] {"Formation:Diagonal row","Arrange the consort around the flagship.
 new string[] {"Difficulty:Mars","Mars difficulty designation released."},
 new string[] {"Festival:Sakura Festival","Festival to see cherry blossoms at the beginning of April."},
 new string[] {"Design document:UIF Space ship Carrier ","UIF's first Earth made official space ship carrier."},
-new string[] {"Formation:Stop","Wait in the place."},
 new string[] {"Weapon test field","Create Weapon test field."},
+new string[] {"Formation:Stop","Wait in the place."},
 new string[] {"Festival:Urashima Festival","Festival waiting for a traveler from faraway ancientry at the beginning of August."},
 new string[] {"Difficulty:Asteroid belt","Asteroid belt difficulty designation released."},
 new string[] {"Design document:UIF assault ship","Secretly developed assault ship."},
 new string[] {"Formation:Escort","Deploy consort in front of flagship and make a defensive wall."},
 new string[] {"Festival:Earth festival","Festival celebrating the revival of the earth at the beginning of December."},
+new string[] {"Main weapon test field","Create Main weapon test field."},
 new string[] {"Difficulty:Jupiter","Jupiter difficulty designation released."},
 new string[] {"Formation:Compactness","Dense in the vicinity of flagship."},
 new string[] {"Design document：UIF SpaceBatlleship","This battleship developed as the main force of the invasion of the Imperial territory."},
 new string[] {"Formation:Designation","Move toward the aim."},
 new string[] {"Difficulty:Saturn","Saturn difficulty designation released."},
+new string[] {"Trial field","Create Trial field."},
 new string[] {"Formation:Barrier","Deploy the consort wall to the front of flagship."},
 new string[] {"Difficulty:Uranus","Uranus difficulty designation released."},
 new string[] {"Difficulty:Neptune","Neptune difficulty designation released."},
@@ -134,7 +135,9 @@ new string[] {"Difficulty:Solar System Fortress","Solar System Fortress difficul
 new string[] {"Design document:UIF Large Gunboats","A large gunboat developed with the latest technology."},
 new string[] {"Difficulty:Imperial Army Immigration Fleet","Imperial Army Immigration Fleet difficulty designation released."},
 new string[] {"Difficulty:Planet Galaranto","Planet Galaranto difficulty designation released."},
+new string[] {"Difficulty:Orpheus","Orpheus difficulty designation released."},
 new string[] {"Difficulty:Battle Training Area","attle Training Area difficulty designation released."},
+new string[] {"Difficulty:New Colony","New Colony difficulty designation released."},
 new string[] {"Difficulty:Frontier9 ruins","Frontier9 ruins difficulty designation released."},
 new string[] {"Difficulty:Planet Hypnos","Planet Hypnos difficulty designation released."},
 new string[] {"Design document:Drawing:Luxury space tourist ship","Luxury space tourist ship symbolizing earth reconstruction."},
