@@ -477,6 +477,7 @@ public class EarthHomeScript : MonoBehaviour {
 	/// for HOME_COMMENT.
 	/// </summary>
 	public void dispComment(int comment_id, int comment_num, bool hasNext) {
+		pre_commend_id = comment_id;
 		commentText.text = NameData.HOME_COMMENT [comment_id][comment_num];
 	}
 

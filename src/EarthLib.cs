@@ -244,6 +244,7 @@ private Button nextCommentButton;
 	/// hasNext is not used. comment_num must be a valid index into the chosen group.
 	/// </summary>
 	public void dispComment(int comment_id, int comment_num, bool hasNext) {
+		pre_commend_id = comment_id;
 		commentText.text = NameData.LIB_COMMENT[comment_id][comment_num];
 	}
 
