@@ -362,9 +362,6 @@ public class EarthScript : MonoBehaviour {
 				outFireWorks(  fireworks_no );
 			}
 			
-			// Repeats every frame while holiday fireworks are on, so this line keeps replacing the
-			// earlier comments.
-			dispComment2(0, 3 , System.String.Empty, System.String.Empty);
 
 
 		}
@@ -440,11 +437,13 @@ public class EarthScript : MonoBehaviour {
 				fireworks_on = FunctionScript.getHoliday (DOS);
 				if(fireworks_on >= 0) {
 					bg_image.sprite = BackItemSpriteArray[4];
+					dispComment2(0, 3 , System.String.Empty, System.String.Empty);
 			}
 		}else {
 			fireworks_on = FunctionScript.getHoliday (DOS);
 			if(fireworks_on >= 0) {
 				bg_image.sprite = BackItemSpriteArray[4];
+				dispComment2(0, 3 , System.String.Empty, System.String.Empty);
 			}
 		}
 	}
