@@ -474,15 +474,15 @@ public class EarthScript : MonoBehaviour {
 
 	public void fireWorksButton() {
 		
-		// Costs 1 gold. There is a 20% chance (rp 0-19 out of 0-99) of one more person, and it is
-		// saved at once.
+		// Costs 1 gold. There is a 20% chance (rp 0-19 out of 0-99) of one more person below
+		// people_max, and it is saved at once.
 		if(DOS.gold > 0 && fireworks_num < fireworks_num_mux ) {
 			this.fireworks_num ++;
 
 			DOS.gold --;
 						
 			int rp = UnityEngine.Random.Range (0, 100);
-			if (rp < 20) {
+			if (rp < 20 && (int)DOS.population < (int)DOS.people_max) {
 				DOS.population ++;
 				dispComment2(0, 7 , System.String.Empty, System.String.Empty);
 			} else {
