@@ -331,8 +331,8 @@ public class FunctionScript {
 		
 		//祭日=増加
 		if(getHoliday(DOS)>=0) {
-			DOS.population = Mathf.CeilToInt( (int)DOS.population * 1.01f );
-			DOS.gold = Mathf.CeilToInt( (int)DOS.gold * 1.01f );
+			DOS.population = System.Math.Min( Mathf.CeilToInt( (int)DOS.population * 1.01f ), (int)DOS.people_max );
+			DOS.gold = System.Math.Min( Mathf.CeilToInt( (int)DOS.gold * 1.01f ), (int)DOS.gold_max );
 		}
 
 		return returns;
