@@ -203,7 +203,7 @@ public class SettingScript2 : MonoBehaviour {
 	/// </summary>
 	public void NextComment() {
 
-		isTitleOK = false;
+		isTitleOK2 = false;
 		
 		clearOkNum = 0;
 		dataDeleteText.text = NameData.SET_DEL+clearOkNum+NameData.SRASH+max_num;
