@@ -559,6 +559,13 @@ public class EarthCloudScript : MonoBehaviour
         WWW www = new WWW(url, form);
         yield return StartCoroutine(WaitForRequest(www, timeoutsec));
         string return_text = www.text;
+        // No answer or an error text lists nothing and says the server could not be reached.
+        if (return_text == string.Empty || return_text.StartsWith("ERROR") || return_text.EndsWith("ERROR!"))
+        {
+            dispComment(1,2, false);
+            error = 1;
+            yield break;
+        }
         string[] data_text_end = Regex.Split(return_text, "EOF");
         if(data_text_end.Length > 1 && data_text_end[1]!=null)
         {
