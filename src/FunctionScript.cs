@@ -1342,6 +1342,12 @@ public class FunctionScript {
 		return dic;
 	}
 
+	//開発前提タイプ（0：メイン、1：サブ、2：バレット、3：ジェネレータ）の所持リスト
+	public static Dictionary<int, int> getDevList(DataObjectScript DOS, int dev_type) {
+		return dev_type == 0 ? DOS.main_weapon_list : dev_type == 1 ? DOS.sub_weapon_list
+			: dev_type == 2 ? DOS.barrage_weapon_list : DOS.generator_list;
+	}
+
 	//武器所持一覧取得
 	public static Dictionary<int, int> getWeaponHaveList(DataObjectScript DOS, int equip_mode) {
 		Dictionary<int, int> temp_list = new Dictionary<int,int>();

@@ -440,8 +440,7 @@ public class ScrollControllerFactory : MonoBehaviour
                     string text8 = string.Empty;
 
                     // The prerequisite level is read from the list that require_type names.
-                    int gene_lv = (require_type == 0 ? DOS.main_weapon_list : require_type == 1 ? DOS.sub_weapon_list
-                                 : require_type == 2 ? DOS.barrage_weapon_list : DOS.generator_list)[require_no];
+                    int gene_lv = FunctionScript.getDevList(DOS, require_type)[require_no];
 
                     //建造数
                     int get_num = 0;

@@ -429,8 +429,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
         for (int i = 0; i < DOS.bai_factory; i++) {
             // need_wano must be a key in that list, otherwise the indexer throws.
-            if ((int)DOS.gold >= need_gold && (need_watype == 0 ? DOS.main_weapon_list : need_watype == 1 ? DOS.sub_weapon_list
-                                               : need_watype == 2 ? DOS.barrage_weapon_list : DOS.generator_list)[need_wano] >= need_wanum)
+            if ((int)DOS.gold >= need_gold && FunctionScript.getDevList(DOS, need_watype)[need_wano] >= need_wanum)
             {
                 if (DOS.generator_list.ContainsKey(gene_no))
                 {
@@ -461,8 +460,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
 
     public void ChangeGeneLv(int dev_type, int dev_no, int dev_num, int need_gold)
     {
-        var dev_list = dev_type == 0 ? DOS.main_weapon_list : dev_type == 1 ? DOS.sub_weapon_list
-                     : dev_type == 2 ? DOS.barrage_weapon_list : DOS.generator_list;
+        var dev_list = FunctionScript.getDevList(DOS, dev_type);
         if (dev_list.ContainsKey(dev_no))
         {
             // When need_wano equals gene_no, this subtracts from the level just raised.
