@@ -299,7 +299,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 		}
 		
 		//画像指定
-		MainSpriteRenderer = this.gameObject.GetComponent<SpriteRenderer>() as SpriteRenderer;
+		MainSpriteRenderer = this.gameObject.GetComponent<SpriteRenderer>();
 		MainSpriteRenderer.sprite = playerShip.PlayerSpriteArray[int.Parse(player_data[1])];
 //-----------------------------------------------------		
 		generator_no = int.Parse(player_data[10]);
@@ -400,7 +400,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 		
 		
 		huge = int.Parse(player_data[3]);
-		BoxCollider2D boxCollider = this.gameObject.GetComponent<BoxCollider2D>() as BoxCollider2D;
+		BoxCollider2D boxCollider = this.gameObject.GetComponent<BoxCollider2D>();
 		float box_x = 0f;
 		float box_y = 0f;
 		// A huge value not listed keeps a 0×0 collider and explosion 7. The listed sizes from 256
@@ -691,7 +691,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 			if(ship_type_jukulv_18 >= 100) {
 				// At level 100 or more, the summed anti_damage is replaced by the getJukuLvPer
 				// result rather than added to.
-				anti_damage = FunctionScript.getJukuLvPer(DOS, anti_damage, (int)DOS.ship_type_list[18]);
+				anti_damage = FunctionScript.getJukuLvPer(DOS, anti_damage, DOS.ship_type_list[18]);
 			}
 		}
 		
@@ -1082,7 +1082,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 		// The layer name serves as the tag.
 		string collider_tag = LayerMask.LayerToName(c.gameObject.layer);
 		Transform collider_transform = c.transform;
-		Shot1 enemyshot = collider_transform.GetComponent<Shot1>() as Shot1;
+		Shot1 enemyshot = collider_transform.GetComponent<Shot1>();
 		//Shot1typeattack
 		if (enemyshot != null) {
 			// Starting at 100 means a hit always lands when there is no evasion. A roll of 0..99
@@ -1192,7 +1192,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 			}
 		//Explosion(Enemy)
 		} else if (collider_tag == "Explosion(Enemy)") {
-			Explosion enemyexplosion = c.transform.GetComponent<Explosion>() as Explosion;
+			Explosion enemyexplosion = c.transform.GetComponent<Explosion>();
 			enemyexplosion.power -= anti_damage;
 			if (enemyexplosion.power < 1) {
 				enemyexplosion.power = 1;
@@ -1227,7 +1227,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 		} else if (collider_tag == "ItemBox") {
 			// Items are collected only while armour is above 0.
 			if (armor > 0) {
-				ItemBoxScript itembox = c.transform.GetComponent<ItemBoxScript>() as ItemBoxScript;
+				ItemBoxScript itembox = c.transform.GetComponent<ItemBoxScript>();
 				int item_race = itembox.item_race;
 				int item_no = itembox.item_no;
 				if(playerShip != null) {
@@ -1456,7 +1456,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 			
 			if (isTarget && targetShip != null) {
 				// Only targets that have an EnemyShip parent get marked with subship_mode.
-				EnemyShip targetENEMYShip = targetShip.gameObject.GetComponentInParent<EnemyShip>() as EnemyShip;
+				EnemyShip targetENEMYShip = targetShip.gameObject.GetComponentInParent<EnemyShip>();
 				if(targetENEMYShip != null) {
 					setTargetting(targetENEMYShip);
 				}
@@ -1466,7 +1466,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 	//target
 	public void setTargetting(EnemyShip targetENEMYShip) {
 		if (targetENEMYShip != null) {
-			targetShip = targetENEMYShip.GetComponent<SpaceShip>() as SpaceShip;
+			targetShip = targetENEMYShip.GetComponent<SpaceShip>();
 			targetENEMYShip.setTargeted(subship_mode);
 		}
 	}
