@@ -605,7 +605,7 @@ public class GameSceneScript : MonoBehaviour {
 		// Mode 0 shows the live auto state. Mode 1 shows a fixed label. Any other mode leaves the
 		// text unchanged.
 		if ((int)DOS.target_update_mode == 0) { //manual changeable
-			if ((bool)playerShip.isAutoMode) {
+			if (playerShip.isAutoMode) {
 				autoLabelText.text = NameData.AUTO_LABEL [1];
 			} else {
 				autoLabelText.text = NameData.AUTO_LABEL [0];
