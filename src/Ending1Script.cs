@@ -62,7 +62,6 @@ public class Ending1Script : MonoBehaviour {
 
 			if(child1.name == "Ending1Image") {
 				Ending1Image = child1.gameObject;
-				SpriteRenderer sr = this.gameObject.GetComponent<SpriteRenderer> ();
 				if(DOS.ending_id == 2) {
 					Ending1Image.GetComponent<Image>().sprite = EndingSpriteArray[0];
 				} else if(DOS.ending_id == 3) {
