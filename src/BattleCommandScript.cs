@@ -217,7 +217,6 @@ public class BattleCommandScript : MonoBehaviour {
 	/// Builds the title from surviving and starting ship counts, e.g. 3 of 4 gives 75 percent.
 	/// </summary>
 	public string setBattleCommandTitle(){
-		string str = string.Empty;
 		float total = 0.0f;
 		float current = 0.0f;
 		float convert_percent = 0.0f;
@@ -246,8 +245,7 @@ public class BattleCommandScript : MonoBehaviour {
 			convert_percent = (current/total)*100;
 		}
 		// DOS.command_id also indexes NameData.GROUP1, so it must stay within that array.
-		str = NameData.GROUP1[DOS.command_id]+NameData.BATTLE_COMMAND[0]+current+NameData.SRASH+total+NameData.BATTLE_COMMAND[1]+Mathf.Round(convert_percent)+NameData.PER;
-		return str;
+		return NameData.GROUP1[DOS.command_id]+NameData.BATTLE_COMMAND[0]+current+NameData.SRASH+total+NameData.BATTLE_COMMAND[1]+Mathf.Round(convert_percent)+NameData.PER;
 	}
 
 	/// <summary>
