@@ -1371,8 +1371,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 	}
 	//int
 	public void armorPlusSet (int regP) {
-		int rege_point = regP;
-		armor += rege_point;
+		armor += regP;
 		if ((max_armor + max_armor_plus) < armor || armor < 0) {
 			armor = max_armor + max_armor_plus;
 		}
