@@ -586,7 +586,7 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 		
 		// Player shots (mode 1) prefer the player's chosen target and otherwise fall back to the
 		// first enemy. A target is never replaced once set in a launch.
-		if(targetShip == null && shot_mode == 1) {
+		if(targetShip == null && shot_mode == WeaponData.PlayerShotMode) {
 
 			PlayerShip playerShip = FunctionScript.getPlayerShip();
 			
@@ -603,7 +603,7 @@ public class Shot1 : MonoBehaviour, IUpdatable {
 
 
 
-		}  else if(targetShip == null && shot_mode == -1) {
+		}  else if(targetShip == null && shot_mode == WeaponData.EnemyShotMode) {
 			// Enemy shots pick a sub-ship half the time, and fall back to the player ship when
 			// none exists.
 			int rnd = Random.Range(0, 2);
