@@ -731,21 +731,21 @@ public class GameSceneScript : MonoBehaviour {
 	/// to their off state.
 	/// </summary>
 	public void setPlusButton(int plus_button_mode){
-		bool tmp_bool = false;
+		bool isKeyShown = false;
 		if (plus_button_mode == 1) {
-			tmp_bool = true;
+			isKeyShown = true;
 		}
-		MoveUpKey.enabled = tmp_bool;
-		MoveUpLeftKey.enabled = tmp_bool;
-		MoveUpRightKey.enabled = tmp_bool;
+		MoveUpKey.enabled = isKeyShown;
+		MoveUpLeftKey.enabled = isKeyShown;
+		MoveUpRightKey.enabled = isKeyShown;
 		
-		MoveDownKey.enabled = tmp_bool;
-		MoveDownLeftKey.enabled = tmp_bool;
-		MoveDownRightKey.enabled = tmp_bool;
+		MoveDownKey.enabled = isKeyShown;
+		MoveDownLeftKey.enabled = isKeyShown;
+		MoveDownRightKey.enabled = isKeyShown;
 		
-		MoveLeftKey.enabled = tmp_bool;
-		MoveRightKey.enabled = tmp_bool;
-		MoveStopKey.enabled = tmp_bool;
+		MoveLeftKey.enabled = isKeyShown;
+		MoveRightKey.enabled = isKeyShown;
+		MoveStopKey.enabled = isKeyShown;
 
 		setPlusOnStateInit ();
 	}
