@@ -158,7 +158,7 @@ public class ScrollControllerEW : MonoBehaviour {
 	{
 		
 	
-		RectTransform item =	Instantiate(prefab) as RectTransform;
+		RectTransform item =	Instantiate(prefab);
 		// false keeps the prefab's local layout instead of preserving world position under the
 		// scroll content.
 		item.SetParent(this.transform, false);

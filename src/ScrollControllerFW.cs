@@ -164,7 +164,7 @@ public class ScrollControllerFW : MonoBehaviour {
 	{
 		
 		
-		RectTransform item =	Instantiate(prefab) as RectTransform;
+		RectTransform item =	Instantiate(prefab);
 		item.SetParent(this.transform, false);
 		
 		foreach (Transform child in item) {

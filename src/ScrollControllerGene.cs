@@ -90,7 +90,7 @@ public class ScrollControllerGene : MonoBehaviour
 
         // SetParent with worldPositionStays false keeps the prefab's local layout under the scroll
         // content.
-        RectTransform item = Instantiate(prefab) as RectTransform;
+        RectTransform item = Instantiate(prefab);
         item.SetParent(transform, false);
 
         // Prefab children are matched by name, so renaming "Text1", "Key" and the others in the

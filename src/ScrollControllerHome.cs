@@ -184,7 +184,7 @@ public class ScrollControllerHome : MonoBehaviour
         int dev_state,
         string item_key)
     {
-        RectTransform item = Instantiate(prefab) as RectTransform;
+        RectTransform item = Instantiate(prefab);
         item.SetParent(transform, false);
 
         foreach (Transform tr in item)

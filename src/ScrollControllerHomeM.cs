@@ -144,7 +144,7 @@ public class ScrollControllerHomeM : MonoBehaviour
         string item_text4, string item_text5, string item_text6, string item_key)
     { 
         // Instantiate
-        RectTransform item = (RectTransform)Instantiate(prefab);
+        RectTransform item = Instantiate(prefab);
 		// Passing false keeps the prefab's local layout instead of its world position under the
 		// scroll content.
 		item.SetParent (this.transform, false);
