@@ -716,7 +716,7 @@ public class ScrollControllerFactory : MonoBehaviour
         EarthFactryScript EFS = FindObjectOfType<EarthFactryScript>();
         // The multiplier button is found by name along the path infoPanel / BaiButton / Text under
         // the EarthFactryScript object. If that path is absent, baiButton stays unassigned.
-        foreach (Transform child_p in ((Transform)EFS.transform))
+        foreach (Transform child_p in EFS.transform)
         {
             if (child_p.name == "infoPanel")
             {

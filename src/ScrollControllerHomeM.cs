@@ -158,37 +158,37 @@ public class ScrollControllerHomeM : MonoBehaviour
                 objImage.rectTransform.sizeDelta = new Vector2(item_w, item_h);
 			}
 			if (child.name == "Text1") {
-				Text text1 = (Text)child.transform.gameObject.GetComponent<Text> ();
+				Text text1 = child.transform.gameObject.GetComponent<Text> ();
 				text1.text = item_text1;
 			}
             if (child.name == "Text2")
             {
-                Text text2 = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text text2 = child.transform.gameObject.GetComponent<Text> ();
                 text2.text = item_text2;
             }
             if (child.name == "Text3")
             {
-                Text text3 = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text text3 = child.transform.gameObject.GetComponent<Text> ();
                 text3.text = item_text3;
             }
             if (child.name == "Text4")
             {
-                Text text4 = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text text4 = child.transform.gameObject.GetComponent<Text> ();
                 text4.text = item_text4;
             }
             if (child.name == "Text5")
             {
-                Text text5 = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text text5 = child.transform.gameObject.GetComponent<Text> ();
                 text5.text = item_text5;
             }
             if (child.name == "Text6")
             {
-                Text text6 = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text text6 = child.transform.gameObject.GetComponent<Text> ();
                 text6.text = item_text6;
             }
             if (child.name == "Key")
             {
-                Text key = (Text)child.transform.gameObject.GetComponent<Text> ();
+                Text key = child.transform.gameObject.GetComponent<Text> ();
                 key.text = item_key;
             }
 		}
