@@ -501,7 +501,7 @@ public  static class PlayerData  {
 				if (data_object.status_list.ContainsKey(18) && data_object.status_list[18] > 0) {
 					// Every full 50 points of status 18 raises the cap by one ship. Example: 120
 					// points give 2, so the cap is 5; 49 points give 0, and the cap stays at 3.
-					int num = (int)Mathf.FloorToInt(data_object.status_list[18] / 50);
+					int num = Mathf.FloorToInt(data_object.status_list[18] / 50);
 					int def_num = 3 + num;
 					// Clamps only the local parameter, so the caller's count is unaffected.
 					// Example: 7 ships with a cap of 5 show 50; 4 ships with a cap of 3 show 30,

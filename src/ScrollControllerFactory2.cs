@@ -57,7 +57,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
             if (tr.name == "Key")
             {
                 Text text = tr.transform.gameObject.GetComponent<Text>();
-                dev_ship_no = (int)int.Parse(text.text);
+                dev_ship_no = int.Parse(text.text);
 
                 CreateShip(dev_ship_no);
             }
@@ -188,8 +188,8 @@ public class ScrollControllerFactory2 : MonoBehaviour
                 string[] key_array = text.text.Split(NameData.CONMA[0]);
 
                 // Type 2 also exists and is handled by CreateWeapon.
-                weapon_type = (int)int.Parse(key_array[0]); //type 0:主力武器　1:支援武器
-                weapon_no = (int)int.Parse(key_array[1]);　//類銀管理No                            
+                weapon_type = int.Parse(key_array[0]); //type 0:主力武器　1:支援武器
+                weapon_no = int.Parse(key_array[1]);　//類銀管理No                            
 
                 CreateWeapon(weapon_type, weapon_no);
             }
@@ -407,7 +407,7 @@ public class ScrollControllerFactory2 : MonoBehaviour
             if (tr.name == "Key")
             {
                 Text text = tr.transform.gameObject.GetComponent<Text>();
-                gene_no = (int)int.Parse(text.text);
+                gene_no = int.Parse(text.text);
 
                 CreateGenerator(gene_no);
             }

@@ -22,7 +22,7 @@ public class ScrollControllerGene2 : MonoBehaviour {
             if (tr.name == "Key")
             {
                 Text text = tr.transform.gameObject.GetComponent<Text>();
-                DOS.generator_no = (int)int.Parse(text.text);
+                DOS.generator_no = int.Parse(text.text);
             }
         }
 
