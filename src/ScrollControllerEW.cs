@@ -96,8 +96,6 @@ public class ScrollControllerEW : MonoBehaviour {
 	private void WeaponList3(int weapon_type, int level, int power_plus)
 	{
 		
-		int pic_weapon_no = int.Parse(weapon_data[StashScene.WEAPON_DATA_NO]);
-		
 		Sprite item_image1 = weapon_info.ShotSpriteArray[int.Parse(weapon_data[StashScene.WEAPON_PATTERN])];
 		
 		float item_h = PanelParts.EW_OP_IMAGE_H;

@@ -71,7 +71,6 @@ public class ScrollControllerHomeM : MonoBehaviour
                 { 
                     int id = int.Parse(medal_data[0]);
                     int medalKey = int.Parse(medal_data[1]);
-                    int medalType = int.Parse(medal_data[2]);
                     string con = medal_data[3];
                     string syokugo = medal_data[4];
                     string key = string.Empty;
