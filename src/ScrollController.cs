@@ -99,9 +99,6 @@ public class ScrollController : MonoBehaviour
         {
             if (child1.name == "infoPanel")
             {
-                GameObject parent = child1.transform.gameObject;
-                Image node = parent.GetComponent<Image>();
-
                 foreach (Transform child2 in child1.transform)
                 {
                     if (child2.name == "numText")

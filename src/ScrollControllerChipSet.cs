@@ -63,8 +63,6 @@ public class ScrollControllerChipSet : MonoBehaviour {
 	{
 		string chip_set_text = string.Empty;
 		string chip_set = string.Empty;
-		string item_image2 = string.Empty;
-		string item_text2 = string.Empty;
 
 		if (DOS.chip_set_list1 [chip_set_no] != string.Empty) {
 			string[] chip_set_array = Regex.Split (DOS.chip_set_list1 [chip_set_no], ",");

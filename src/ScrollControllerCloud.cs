@@ -18,8 +18,6 @@ public class ScrollControllerCloud : MonoBehaviour {
 	{
 		foreach (Transform district in FindObjectOfType<EarthCloudScript> ().transform) {
 			if (district.name == "infoPanel") {
-				//child is your child transform
-				Image image1 = district.transform.gameObject.GetComponent<Image> ();
 			}
 		}
 	}

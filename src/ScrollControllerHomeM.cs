@@ -22,8 +22,6 @@ public class ScrollControllerHomeM : MonoBehaviour
         {
             if (child.name == "infoPanel2")
             {
-                Image objImage = child.transform.gameObject.GetComponent<Image>();
-                
                 foreach (Transform child2 in child.transform)
                 {
                     if (child2.name == "numText")
