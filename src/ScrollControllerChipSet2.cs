@@ -26,25 +26,25 @@ public class ScrollControllerChipSet2 : MonoBehaviour {
 
 		// The Key child holds the preset index written by ScrollControllerChipSet.dispItem. If it
 		// is missing, index 0 is used.
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text text = district.transform.gameObject.GetComponent<Text> ();
+				Text text = child.transform.gameObject.GetComponent<Text> ();
 				selectingChipSet = int.Parse (text.text);
 			}
 		}
 
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "InputField") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "InputField") {
 				//child is your child transform
-				inputnameField = district.transform.gameObject.GetComponent<InputField> ();
+				inputnameField = child.transform.gameObject.GetComponent<InputField> ();
 				foreach (Transform text in inputnameField.transform) {
 					if (text.name == "TextName") {
 						//child is your child transform
 						input_name = text.transform.gameObject.GetComponent<Text> ();
 					}
 				}
-				if (district.transform.gameObject.activeSelf) {
+				if (child.transform.gameObject.activeSelf) {
 					inputnameField.gameObject.SetActive (false);
 					// An empty entry keeps the old name, so a preset name cannot be cleared to
 					// blank here.
@@ -69,10 +69,10 @@ public class ScrollControllerChipSet2 : MonoBehaviour {
 		DOS = FindObjectOfType<DataObjectScript> ();
 		int selectingChipSet = 0;
 
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text text = district.transform.gameObject.GetComponent<Text> ();
+				Text text = child.transform.gameObject.GetComponent<Text> ();
 				selectingChipSet = int.Parse (text.text);
 				DOS.chip_set_list1 [selectingChipSet] = string.Empty;
 			}
@@ -91,10 +91,10 @@ public class ScrollControllerChipSet2 : MonoBehaviour {
 		bool changeFlg = false;
 		int selectingChipSet = 0;
 
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text text = district.transform.gameObject.GetComponent<Text> ();
+				Text text = child.transform.gameObject.GetComponent<Text> ();
 				selectingChipSet = int.Parse (text.text);
 				if (DOS.chip_set_list1 [selectingChipSet] != string.Empty) {
 					// This is inside the non-empty check, so applying an empty preset leaves the
@@ -134,10 +134,10 @@ public class ScrollControllerChipSet2 : MonoBehaviour {
 		DOS = FindObjectOfType<DataObjectScript> ();
 		int selectingChipSet = 0;
 
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text text = district.transform.gameObject.GetComponent<Text> ();
+				Text text = child.transform.gameObject.GetComponent<Text> ();
 				selectingChipSet = int.Parse (text.text);
 
 				string chipList = string.Empty;

@@ -16,8 +16,8 @@ public class ScrollControllerCloud : MonoBehaviour {
 
 	void Start ()
 	{
-		foreach (Transform district in FindObjectOfType<EarthCloudScript> ().transform) {
-			if (district.name == "infoPanel") {
+		foreach (Transform child in FindObjectOfType<EarthCloudScript> ().transform) {
+			if (child.name == "infoPanel") {
 			}
 		}
 	}

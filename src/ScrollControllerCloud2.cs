@@ -13,11 +13,11 @@ public class ScrollControllerCloud2 : MonoBehaviour {
 	{
 		DOS = FindObjectOfType<DataObjectScript> ();
 
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text district_value = district.transform.gameObject.GetComponent<Text> ();
-				DOS.cloud_name = district_value.text;
+				Text key_text = child.transform.gameObject.GetComponent<Text> ();
+				DOS.cloud_name = key_text.text;
 				FindObjectOfType<SceneCotrol> ().ToCloudStatus ();
 			}
 		}

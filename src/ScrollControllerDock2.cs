@@ -17,10 +17,10 @@ public class ScrollControllerDock2 : MonoBehaviour {
 	{
 		DOS = FindObjectOfType<DataObjectScript> ();
 		int selectingShipNum = 0;
-		foreach (Transform district in gameObject.transform) {
-			if (district.name == "Key") {
+		foreach (Transform child in gameObject.transform) {
+			if (child.name == "Key") {
 				//child is your child transform
-				Text text1 = district.transform.gameObject.GetComponent<Text> ();
+				Text text1 = child.transform.gameObject.GetComponent<Text> ();
 				selectingShipNum = int.Parse (text1.text);
 				DOS.ship_no = selectingShipNum;
 			}
