@@ -189,7 +189,7 @@ public class ScrollControllerFactory : MonoBehaviour
             }
 
             //画像のサイズ
-            float heigth = 70f;
+            float height = 70f;
             float width = 70f;
 
             //特定のサイズは画像のサイズを変更
@@ -198,7 +198,7 @@ public class ScrollControllerFactory : MonoBehaviour
             if (spec_size == 16 || spec_size == 32 || spec_size == 64 || spec_size == 128 ||
                 spec_size == 256 || spec_size == 576 || spec_size == 960 || spec_size == 1344)
             {
-                heigth = 50f;
+                height = 50f;
                 width = 100f;
             }
 
@@ -207,19 +207,19 @@ public class ScrollControllerFactory : MonoBehaviour
             // Ships 36 and 37 keep the width chosen above and only get a taller image.
             if (player_No == 36 || player_No == 37)
             {
-                heigth = 100f;
+                height = 100f;
             }
 
             //特定のサイズは画像の幅を変更
             if (spec_size == 64128)
             {
-                heigth = 100f;
+                height = 100f;
                 width = 50f;
             }
 
             if (flag == true)
             {
-                dispItem(image, heigth, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
+                dispItem(image, height, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
             }
         }
     }
@@ -282,7 +282,7 @@ public class ScrollControllerFactory : MonoBehaviour
         Sprite image = weapon_info.ShotSpriteArray[int.Parse(weapon_data[1])];
 
         //画像サイズ
-        float heigth = 25f;
+        float height = 25f;
         float width = 50f;
 
         string text1 = string.Empty;
@@ -390,7 +390,7 @@ public class ScrollControllerFactory : MonoBehaviour
 
         text5 = NameData.FACT_DEV_WEAPON[3] + FunctionScript.changeNumberToS(need_gold);
 
-        dispItem(image, heigth, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
+        dispItem(image, height, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
     }
 
     /// <summary>
@@ -427,7 +427,7 @@ public class ScrollControllerFactory : MonoBehaviour
                     Sprite image = player_info.geneImage;
 
                     //画像サイズ
-                    float heigth = 25f;
+                    float height = 25f;
                     float width = 50f;
 
                     string text1 = string.Empty;
@@ -485,7 +485,7 @@ public class ScrollControllerFactory : MonoBehaviour
                         dev_state = 1;
                     }
 
-                    dispItem(image, heigth, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
+                    dispItem(image, height, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
                 }
             }
         }
@@ -569,7 +569,7 @@ public class ScrollControllerFactory : MonoBehaviour
         Sprite image = weapon_info.ShotSpriteArray[int.Parse(weapon_data[1])];
 
         //画像サイズ
-        float heigth = 25f;
+        float height = 25f;
         float width = 50f;
 
         string text1 = text1_p;
@@ -586,7 +586,7 @@ public class ScrollControllerFactory : MonoBehaviour
         string text8 = string.Empty;
         string dev_key = string.Empty;
 
-        dispItem(image, heigth, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
+        dispItem(image, height, width, text1, text2, text3, text4, text5, text6, text7, text8, dev_state, dev_key);
     }
 
 
