@@ -49,7 +49,7 @@ public class ScrollControllerCloud : MonoBehaviour {
 			// This default sprite shows when field 9 is empty.
 			Sprite item_image1 = new Sprite ();
 			float height = 70f;
-			float weight = 70f;
+			float width = 70f;
 			string item_text0 = NameData.CLOUD_ARRAY [0] + top_array [0];
 			string share_text = NameData.CLOUD_ARRAY [1] + top_array [6];
 			// Field 6 becomes the row's Key. ScrollControllerCloud2 reads it back as cloud_name.
@@ -66,12 +66,12 @@ public class ScrollControllerCloud : MonoBehaviour {
 					int ship_kata = int.Parse (player_data [3]);
 					if (ship_kata == 16 || ship_kata == 32 || ship_kata == 64 || ship_kata == 128 || ship_kata == 256 || ship_kata == 576 || ship_kata == 960 || ship_kata == 1344) {
 						height = 50f;
-						weight = 100f;
+						width = 100f;
 					}
 
 					if (ship_kata == 64128) {
 						height = 100f;
-						weight = 50f;
+						width = 50f;
 					}
 					player_info_flg = true;
 				} else {
@@ -145,7 +145,7 @@ public class ScrollControllerCloud : MonoBehaviour {
 					item_text8 = NameData.CLOUD_ARRAY [8] + job_data [1];
 				}
 			}
-			dispItem (item_image1, height, weight, item_text0, share_text, item_text2, item_text3, item_text4, item_text41, item_text5, item_text6, item_text7, item_text8, next_text);
+			dispItem (item_image1, height, width, item_text0, share_text, item_text2, item_text3, item_text4, item_text41, item_text5, item_text6, item_text7, item_text8, next_text);
 		}
 	}
 

@@ -69,21 +69,21 @@ public class ScrollControllerDock : MonoBehaviour {
 				item_text6 = NameData.NAME_MAX_WEIGHT + max_weight;
 			}
 			float height = 70f;
-			float weight = 70f;
+			float width = 70f;
 			// This uses the same shape-to-box sizing as the cloud list, so the two should change
 			// together.
 			int ship_kata = int.Parse (player_data [3]);
 			if (ship_kata == 16 || ship_kata == 32 || ship_kata == 64 || ship_kata == 128 || ship_kata == 256 || ship_kata == 576 || ship_kata == 960 || ship_kata == 1344) {
 				height = 50f;
-				weight = 100f;
+				width = 100f;
 			}
 
 			if (ship_kata == 64128) {
 				height = 100f;
-				weight = 50f;
+				width = 50f;
 			}
 
-			dispItem (item_image1, height, weight, item_text1, item_text2, item_text3, item_text4, item_text5, item_text6, item_text7, item_text8, item_key);
+			dispItem (item_image1, height, width, item_text1, item_text2, item_text3, item_text4, item_text5, item_text6, item_text7, item_text8, item_key);
 		}
 	}
 
