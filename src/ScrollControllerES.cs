@@ -70,15 +70,15 @@ public class ScrollControllerES: MonoBehaviour{
 				float w = 70f; 
 				
 				
-				int level = int.Parse(subship_data[3]);
-				// These level codes get a wide 100 by 50 picture; all other codes keep 70 by 70.
-				if(level == 16 || level == 32 || level == 64 || level == 128 || level == 256 || level == 576 || level == 960 || level == 1344)	{ //戦艦　潜水艦　駆逐艦　空母　水上機母艦　魚雷艇　占守型海防艦　海防艦
+				int size_type = int.Parse(subship_data[3]);
+				// These size codes get a wide 100 by 50 picture; all other codes keep 70 by 70.
+				if(size_type == 16 || size_type == 32 || size_type == 64 || size_type == 128 || size_type == 256 || size_type == 576 || size_type == 960 || size_type == 1344)	{ //戦艦　潜水艦　駆逐艦　空母　水上機母艦　魚雷艇　占守型海防艦　海防艦
 					h = 50f;
 					w = 100f;
 				}
 	
 				// This code alone gets a tall 50 by 100 picture.
-				if(level == 64128)	{ //スループ型海防艦
+				if(size_type == 64128)	{ //スループ型海防艦
 					h = 100f;
 					w = 50f;
 				}
