@@ -112,12 +112,12 @@ public class ScrollControllerHome : MonoBehaviour
             float image1_height = 25;
             float image1_width = 50;
 
-            int tmp_num = 0;
+            int chip_num = 0;
 
 
             if (DOS.chip_list.ContainsKey(chip_no))
             {
-                tmp_num = DOS.chip_list[chip_no];
+                chip_num = DOS.chip_list[chip_no];
             }
 
             if (DOS.chip_list_max.ContainsKey(chip_no))
@@ -136,7 +136,7 @@ public class ScrollControllerHome : MonoBehaviour
                 state_dev = -1;
             }
 
-            item_text3 = item_text1 + NameData.SPACE1 + NameData.LEV + tmp_num + NameData.SRASH + max_num + NameData.TENIOHA[19] + area_name + NameData.TENIOHA[20];
+            item_text3 = item_text1 + NameData.SPACE1 + NameData.LEV + chip_num + NameData.SRASH + max_num + NameData.TENIOHA[19] + area_name + NameData.TENIOHA[20];
             item_text4 = string.Empty;
             item_text5 = item_text2;
             item_text6 = string.Empty;
