@@ -73,12 +73,12 @@ public class ScrollControllerHomeM : MonoBehaviour
                     string syokugo = medal_data[4];
                     string key = string.Empty;
 
-                    int list = 0;
+                    int earned = 0;
                     // Only ids present in medal_list count as earned; a stored value of 0 or less
                     // still raises childNum but keeps the medal hidden below.
                     if (DOS.medal_list.ContainsKey(id))
                     {
-                        list = DOS.medal_list[id];
+                        earned = DOS.medal_list[id];
                         childNum++;
                     }
 
@@ -86,7 +86,7 @@ public class ScrollControllerHomeM : MonoBehaviour
                     // real entries.
                     if (DOS.isDEBUG == true)
                     {
-                        list = 1;
+                        earned = 1;
                     }
 
                     string text1 = string.Empty;
@@ -102,7 +102,7 @@ public class ScrollControllerHomeM : MonoBehaviour
                     //ヘッダー
                     text1 = NameData.HOME_MEDAL[0];
 
-                    if (list > 0)
+                    if (earned > 0)
                     {
                         // medalKey indexes the sprite array directly, so it must be below
                         // MedalSpriteArray.Length or this throws IndexOutOfRangeException.
@@ -116,7 +116,7 @@ public class ScrollControllerHomeM : MonoBehaviour
 
                     text3 = NameData.HOME_MEDAL[1];
 
-                    if (list > 0)
+                    if (earned > 0)
                     {
                         text4 = con;
                     }
