@@ -447,15 +447,15 @@ public class EquipScript : MonoBehaviour {
                 chargeValue -= DOS.chip_list[13];
             }
 
-            int powerUp = 0;
+            int shotNum = 0;
             int gainValue = int.Parse(weapon_data[18]);
             if (gainValue > 0) {
-                powerUp = int.Parse(weapon_data[11]);
+                shotNum = int.Parse(weapon_data[11]);
                 energyText.text = NameData.EQUIP_NAME[14];
                 // Shows the gain, the shot count (field 11) and the charge percent joined by
                 // KAKERU. For a gain of 3, 2 shots and chip 13 at 20, the values 3, 2 and 80
                 // appear in that order.
-                energyTText.text = gainValue + NameData.KAKERU + powerUp + NameData.KAKERU + chargeValue + NameData.PER;
+                energyTText.text = gainValue + NameData.KAKERU + shotNum + NameData.KAKERU + chargeValue + NameData.PER;
             } else {
                 energyText.text = NameData.EQUIP_NAME[14];
                 energyTText.text = string.Empty;
