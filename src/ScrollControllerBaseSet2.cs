@@ -127,14 +127,14 @@ public class ScrollControllerBaseSet2 : MonoBehaviour {
 				ship_set_key = int.Parse(c.text);
 				string result_set1 = "";
 				string result_set2 = "";
-				int comita = 0;
+				int ship_total = 0;
 				for(int i = 0;i < PlayerData.player_data.Length;i++){
 					player_data_set = PlayerData.player_data[i];	//初期データを返す
 					int ship_num = int.Parse(player_data_set[0]);
 					if(result_set1 != ""){ result_set1 += ","; }
 					if(DOS.consortship_list.ContainsKey(ship_num)){
 						result_set1 += (DOS.consortship_list[ship_num]).ToString();
-						comita += DOS.consortship_list[ship_num];
+						ship_total += DOS.consortship_list[ship_num];
 					}else{
 						result_set1 += "0";
 					}
@@ -147,7 +147,7 @@ public class ScrollControllerBaseSet2 : MonoBehaviour {
                     }
 				}
 				// An empty fleet, with a total count of 0, leaves the slot as it was.
-				if(comita > 0){
+				if(ship_total > 0){
 					DOS.ship_set_list1[ship_set_key] = result_set1;
 					DOS.ship_set_list2[ship_set_key] = result_set2;
 				}
