@@ -82,19 +82,19 @@ public class ScrollControllerCloud : MonoBehaviour {
 
 			// The mode selects the score field. 0 uses field 1, 1 uses field 4 and 2 uses field 3.
 			// Each mode has its own label.
-			int item_text3Str = int.Parse (top_array [1]);
-			string item_text3 = NameData.CLOUD_ARRAY [3] + item_text3Str;
+			int score = int.Parse (top_array [1]);
+			string item_text3 = NameData.CLOUD_ARRAY [3] + score;
 			if (mode == 1) {
-				item_text3Str = int.Parse (top_array [4]);
-				item_text3 = NameData.CLOUD_ARRAY [9] + item_text3Str;
+				score = int.Parse (top_array [4]);
+				item_text3 = NameData.CLOUD_ARRAY [9] + score;
 			} else if (mode == 2) {
-				item_text3Str = int.Parse (top_array [3]);
-				item_text3 = NameData.CLOUD_ARRAY [10] + item_text3Str;
+				score = int.Parse (top_array [3]);
+				item_text3 = NameData.CLOUD_ARRAY [10] + score;
 			}
 
 			// A zero score ends the list, so entries after it are not shown even if they follow.
-			if (item_text3Str == 0) {
-				Debug.Log (item_text3Str);
+			if (score == 0) {
+				Debug.Log (score);
 				break;
 			}
 			string item_text4 = NameData.CLOUD_ARRAY [4] + top_array [7];
