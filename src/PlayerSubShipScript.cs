@@ -760,7 +760,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 						GetAim();
 						for(int i=0; i<main_shot_num; i++)
 							{
-							spaceship.MainShot(shot_transform, main_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPayerSub, main_power_plus, main_time_plus + DOS.consortshiptype_array[10], main_speed_plus + DOS.consortshiptype_array[4], sanpu_per, main_pene_plus + DOS.consortshiptype_array[3], isMainOut, isMainSEOut, isExplosionOut, isHorming, main_abs_power, main_hit_rate_plus, main_break_shot_plus);
+							spaceship.MainShot(shot_transform, main_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPlayerSub, main_power_plus, main_time_plus + DOS.consortshiptype_array[10], main_speed_plus + DOS.consortshiptype_array[4], sanpu_per, main_pene_plus + DOS.consortshiptype_array[3], isMainOut, isMainSEOut, isExplosionOut, isHorming, main_abs_power, main_hit_rate_plus, main_break_shot_plus);
 							}
 					}
 				}
@@ -777,7 +777,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 					GetAim();
 					for(int i=0; i<sub_shot_num; i++)
 					{
-					spaceship.SubShot(shot_transform, sub_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPayerSub, sub_power_plus, sub_time_plus + DOS.consortshiptype_array[10], sub_speed_plus + DOS.consortshiptype_array[4], sanpu_per, sub_pene_plus + DOS.consortshiptype_array[3], isSubOut, isSubSEOut, isExplosionOut, isHorming, sub_abs_power, sub_hit_rate_plus, sub_break_shot_plus);
+					spaceship.SubShot(shot_transform, sub_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPlayerSub, sub_power_plus, sub_time_plus + DOS.consortshiptype_array[10], sub_speed_plus + DOS.consortshiptype_array[4], sanpu_per, sub_pene_plus + DOS.consortshiptype_array[3], isSubOut, isSubSEOut, isExplosionOut, isHorming, sub_abs_power, sub_hit_rate_plus, sub_break_shot_plus);
 					}
 				}
 			}
@@ -794,7 +794,7 @@ public class PlayerSubShipScript : MonoBehaviour, IUpdatable
 					GetAim();
 					for(int i=0; i<barrage_shot_num; i++)
 					{
-					spaceship.BarrageShot(shot_transform, barrage_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPayerSub, barrage_power_plus, barrage_time_plus + DOS.consortshiptype_array[10], barrage_speed_plus + DOS.consortshiptype_array[4], barrage_sanpu_per, barrage_pene_plus + DOS.consortshiptype_array[3], isBarrageOut, isBarrageSEOut, isExplosionOut, isHorming, barrage_abs_power, barrage_hit_rate_plus, barrage_break_shot_plus);
+					spaceship.BarrageShot(shot_transform, barrage_weapon_no, WeaponData.PlayerShotMode, WeaponData.FromPlayerSub, barrage_power_plus, barrage_time_plus + DOS.consortshiptype_array[10], barrage_speed_plus + DOS.consortshiptype_array[4], barrage_sanpu_per, barrage_pene_plus + DOS.consortshiptype_array[3], isBarrageOut, isBarrageSEOut, isExplosionOut, isHorming, barrage_abs_power, barrage_hit_rate_plus, barrage_break_shot_plus);
 					}
 				}
 			}

@@ -12,7 +12,7 @@ public static class WeaponData
 	public const int PlayerShotMode = 1;
 	public const int EnemyShotMode = -1;
 	//僚艦から撃った弾（Shot1.from_shot）
-	public const int FromPayerSub = 1;
+	public const int FromPlayerSub = 1;
 
 	//武器レベル1当たりの威力補正倍率（FunctionScript.getPlusPower）
 	public static float weapon_bai = 0.1f;
