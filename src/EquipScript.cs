@@ -128,11 +128,11 @@ public class EquipScript : MonoBehaviour {
                         // The count excludes the -1 "nothing equipped" key that Start adds, so
                         // max_num is the number of real weapons, whether or not that key was
                         // already saved.
-                        if (DOS.equip_mode == 0) {
+                        if (DOS.equip_mode == MAIN_WEP) {
                             max_num = DOS.main_weapon_list.Keys.Count - (DOS.main_weapon_list.ContainsKey(-1) ? 1 : 0);
-                        } else if (DOS.equip_mode == 1) {
+                        } else if (DOS.equip_mode == SUB_WEP) {
                             max_num = DOS.sub_weapon_list.Keys.Count - (DOS.sub_weapon_list.ContainsKey(-1) ? 1 : 0);
-                        } else if (DOS.equip_mode == 2) {
+                        } else if (DOS.equip_mode == BURA_WEP) {
                             max_num = DOS.barrage_weapon_list.Keys.Count - (DOS.barrage_weapon_list.ContainsKey(-1) ? 1 : 0);
                         }
                     }
@@ -222,7 +222,7 @@ public class EquipScript : MonoBehaviour {
         int n = 0;
         // An equip_mode outside 0 to 2 leaves the selection unchanged but still refreshes and
         // saves.
-        if (DOS.equip_mode == 0) {
+        if (DOS.equip_mode == MAIN_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.main_weapon_no) {
                     n++;
@@ -237,7 +237,7 @@ public class EquipScript : MonoBehaviour {
                     n++;
                 }
             }
-        }else if (DOS.equip_mode == 1) {
+        }else if (DOS.equip_mode == SUB_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.sub_weapon_no) {
                     n++;
@@ -250,7 +250,7 @@ public class EquipScript : MonoBehaviour {
                     n++;
                 }
             }
-        } else if (DOS.equip_mode == 2) {
+        } else if (DOS.equip_mode == BURA_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.barrage_weapon_no) {
                     n++;
@@ -274,7 +274,7 @@ public class EquipScript : MonoBehaviour {
         weaponList.Keys.CopyTo(sort_list, 0);
         System.Array.Sort(sort_list);
         int n = 0;
-        if (DOS.equip_mode == 0) {
+        if (DOS.equip_mode == MAIN_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.main_weapon_no) {
                     // Stepping back from the first key wraps to the last. A selection that is not
@@ -289,7 +289,7 @@ public class EquipScript : MonoBehaviour {
                     n++;
                 }
             }
-        }else if (DOS.equip_mode == 1) {
+        }else if (DOS.equip_mode == SUB_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.sub_weapon_no) {
                     n--;
@@ -302,7 +302,7 @@ public class EquipScript : MonoBehaviour {
                     n++;
                 }
             }
-        } else if (DOS.equip_mode == 2) {
+        } else if (DOS.equip_mode == BURA_WEP) {
             foreach (int key in sort_list) {
                 if (key == DOS.barrage_weapon_no) {
                     n--;
@@ -324,11 +324,11 @@ public class EquipScript : MonoBehaviour {
     /// initItems.
     /// </summary>
     public void RemoveEquip() {
-        if (DOS.equip_mode == 0) {
+        if (DOS.equip_mode == MAIN_WEP) {
             DOS.main_weapon_no = -1;
-        } else if (DOS.equip_mode == 1) {
+        } else if (DOS.equip_mode == SUB_WEP) {
             DOS.sub_weapon_no = -1;
-        } else if (DOS.equip_mode == 2) {
+        } else if (DOS.equip_mode == BURA_WEP) {
             DOS.barrage_weapon_no = -1;
         }
         dataRewrite();
@@ -358,7 +358,7 @@ public class EquipScript : MonoBehaviour {
     /// must be a key of the matching owned list.
     /// </summary>
     public void dataRewrite() {
-        if (DOS.equip_mode == 0) {
+        if (DOS.equip_mode == MAIN_WEP) {
             weapon_no = (int)DOS.main_weapon_no;
             if (weapon_no != -1) {
                 weapon_data = WeaponData.getWeaponDataMain(weapon_no);
@@ -367,14 +367,14 @@ public class EquipScript : MonoBehaviour {
                 // under weapon_no; the two must agree.
                 powerText.text = NameData.EQUIP_NAME[4] + int.Parse(weapon_data[6]) + NameData.PLUS + FunctionScript.getPlusPower(int.Parse(weapon_data[6]), DOS.main_weapon_list[int.Parse(weapon_data[0])]);
             }
-        }else if (DOS.equip_mode == 1) {
+        }else if (DOS.equip_mode == SUB_WEP) {
             weapon_no = (int)DOS.sub_weapon_no;
             if (weapon_no != -1) {
                 weapon_data = WeaponData.getWeaponDataSub(weapon_no);
                 levelText.text = NameData.EQUIP_NAME[12] + DOS.sub_weapon_list[weapon_no];
                 powerText.text = NameData.EQUIP_NAME[4] + int.Parse(weapon_data[6]) + NameData.PLUS + FunctionScript.getPlusPower(int.Parse(weapon_data[6]), DOS.sub_weapon_list[int.Parse(weapon_data[0])]);
             }
-        } else if (DOS.equip_mode == 2) {
+        } else if (DOS.equip_mode == BURA_WEP) {
             weapon_no = (int)DOS.barrage_weapon_no;
             if (weapon_no != -1) {
                 weapon_data = WeaponData.getWeaponDataBarrage(weapon_no);
@@ -394,10 +394,10 @@ public class EquipScript : MonoBehaviour {
             penetrateText.text = NameData.EQUIP_NAME[5] + int.Parse(weapon_data[7]);
             // The penetration bonus from chips 14 and 15 applies only to main or secondary weapons
             // whose energy gain (field 18) is zero.
-            if (DOS.equip_mode == 0 && int.Parse(weapon_data[18]) == 0 && DOS.chip_list.ContainsKey(14) && DOS.chip_list[14] > 0) {
+            if (DOS.equip_mode == MAIN_WEP && int.Parse(weapon_data[18]) == 0 && DOS.chip_list.ContainsKey(14) && DOS.chip_list[14] > 0) {
                 penetrateText.text = penetrateText.text + NameData.PLUS + DOS.chip_list[14];
             }
-            if (DOS.equip_mode == 1 && int.Parse(weapon_data[18]) == 0 && DOS.chip_list.ContainsKey(15) && DOS.chip_list[15] > 0) {
+            if (DOS.equip_mode == SUB_WEP && int.Parse(weapon_data[18]) == 0 && DOS.chip_list.ContainsKey(15) && DOS.chip_list[15] > 0) {
                 penetrateText.text = penetrateText.text + NameData.PLUS + DOS.chip_list[15];
             }
             homingText.text = NameData.EQUIP_NAME[6] + float.Parse(weapon_data[8]);
@@ -419,16 +419,16 @@ public class EquipScript : MonoBehaviour {
             int weightValue = int.Parse(weapon_data[15]);
             weightText.text = NameData.EQUIP_NAME[11] + weightValue;
             // an equipped chip lowers the shown weight.
-            if (DOS.equip_mode == 0 && DOS.chip_list.ContainsKey(41) && DOS.chip_list[41] > 0) {
+            if (DOS.equip_mode == MAIN_WEP && DOS.chip_list.ContainsKey(41) && DOS.chip_list[41] > 0) {
                 // Chips 41, 42 and 43 reduce main, secondary and barrage weight in thousandths,
                 // with rounding up. For a weight of 80 and chip value 55, 80*0.055=4.4 rounds to
                 // 5, giving 75.
                 weightText.text = NameData.EQUIP_NAME[11] + (weightValue - Mathf.CeilToInt(weightValue * ((float)DOS.chip_list[41] / 1000))).ToString();
             }
-            if (DOS.equip_mode == 1 && DOS.chip_list.ContainsKey(42) && DOS.chip_list[42] > 0) {
+            if (DOS.equip_mode == SUB_WEP && DOS.chip_list.ContainsKey(42) && DOS.chip_list[42] > 0) {
                 weightText.text = NameData.EQUIP_NAME[11] + (weightValue - Mathf.CeilToInt(weightValue * ((float)DOS.chip_list[42] / 1000))).ToString();
             }
-            if (DOS.equip_mode == 2 && DOS.chip_list.ContainsKey(43) && DOS.chip_list[43] > 0) {
+            if (DOS.equip_mode == BURA_WEP && DOS.chip_list.ContainsKey(43) && DOS.chip_list[43] > 0) {
                 weightText.text = NameData.EQUIP_NAME[11] + (weightValue - Mathf.CeilToInt(weightValue * ((float)DOS.chip_list[43] / 1000))).ToString();
             }
 
@@ -466,15 +466,15 @@ public class EquipScript : MonoBehaviour {
             int weapon_id = -1;
             // This size is only a placeholder; each mode branch below replaces the array.
             int[] sort_list = new int[DOS.main_weapon_list.Count];
-            if (DOS.equip_mode == 0) {
+            if (DOS.equip_mode == MAIN_WEP) {
                 sort_list = new int[DOS.main_weapon_list.Count];
                 DOS.main_weapon_list.Keys.CopyTo(sort_list, 0);
                 weapon_id = DOS.main_weapon_no;
-            } else if (DOS.equip_mode == 1) {
+            } else if (DOS.equip_mode == SUB_WEP) {
                 sort_list = new int[DOS.sub_weapon_list.Count];
                 DOS.sub_weapon_list.Keys.CopyTo(sort_list, 0);
                 weapon_id = DOS.sub_weapon_no;
-            } else if (DOS.equip_mode == 2) {
+            } else if (DOS.equip_mode == BURA_WEP) {
                 sort_list = new int[DOS.barrage_weapon_list.Count];
                 DOS.barrage_weapon_list.Keys.CopyTo(sort_list, 0);
                 weapon_id = DOS.barrage_weapon_no;
