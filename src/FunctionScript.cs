@@ -1014,7 +1014,7 @@ public class FunctionScript {
 		GameObject player_ship = GameObject.FindGameObjectWithTag("PlayerShip");
 		PlayerShip PS = null;
 		if(player_ship != null) {
-			PS = player_ship.GetComponent<PlayerShip>() as PlayerShip;
+			PS = player_ship.GetComponent<PlayerShip>();
 		}
 		
 		return PS;
@@ -1026,7 +1026,7 @@ public class FunctionScript {
 		for(int i = 0; i < player_subship.Length; i++) {
 			// Entries stay null where the tagged object lacks the component.
 			if(player_subship[i] != null) {
-				PSS[i]  = player_subship[i].GetComponent<PlayerSubShipScript>() as PlayerSubShipScript;
+				PSS[i]  = player_subship[i].GetComponent<PlayerSubShipScript>();
 			}
 		}
 		
@@ -1038,7 +1038,7 @@ public class FunctionScript {
 		EnemyShip[] ES = new EnemyShip[ enemys.Length ];
 		for(int i = 0; i < enemys.Length; i++) {
 			if(enemys[i] != null) {
-				ES[i] = enemys[i].GetComponent<EnemyShip>() as EnemyShip;
+				ES[i] = enemys[i].GetComponent<EnemyShip>();
 			}
 		}
 		return ES;
@@ -1060,14 +1060,14 @@ public class FunctionScript {
 	
 	public static Aim getAIM() {
 		GameObject aim = GameObject.FindGameObjectWithTag("AIM");
-		Aim AIM = aim.GetComponent<Aim>() as Aim;
+		Aim AIM = aim.GetComponent<Aim>();
 		
 		return AIM;
 	}
 	
 	public static StageCotrolScript getSCS() {
 		GameObject scs = GameObject.FindGameObjectWithTag("SCS");
-		StageCotrolScript SCS= scs.GetComponent<StageCotrolScript>() as StageCotrolScript;
+		StageCotrolScript SCS= scs.GetComponent<StageCotrolScript>();
 		
 		return SCS;
 	}
@@ -1077,7 +1077,7 @@ public class FunctionScript {
 		Pool[] P = new Pool[ pools.Length ];
 		for(int i = 0; i < pools.Length; i++) {
 			if(pools[i] != null) {
-				P[i]  = pools[i].GetComponent<Pool>() as Pool;
+				P[i]  = pools[i].GetComponent<Pool>();
 			}
 		}
 		
@@ -1089,7 +1089,7 @@ public class FunctionScript {
 		PoolE[] P = new PoolE[ pools.Length ];
 		for(int i = 0; i < pools.Length; i++) {
 			if(pools[i] != null) {
-				P[i]  = pools[i].GetComponent<PoolE>() as PoolE;
+				P[i]  = pools[i].GetComponent<PoolE>();
 			}
 		}
 		
@@ -1351,7 +1351,7 @@ public class FunctionScript {
 	//武器所持一覧取得
 	public static Dictionary<int, int> getWeaponHaveList(DataObjectScript DOS, int equip_mode) {
 		Dictionary<int, int> temp_list = new Dictionary<int,int>();
-		if ((int)equip_mode == 0) {//メイン武器
+		if (equip_mode == 0) {//メイン武器
 			int[] keys_t = new int[ DOS.main_weapon_list.Count ];
 			DOS.main_weapon_list.Keys.CopyTo(keys_t, 0);
 			foreach (int tempKey in keys_t) {
@@ -1363,7 +1363,7 @@ public class FunctionScript {
 				}
 			}
 
-		} else if ((int)equip_mode == 1) {//主砲
+		} else if (equip_mode == 1) {//主砲
 			int[] keys_t = new int[ DOS.sub_weapon_list.Count ];
 			DOS.sub_weapon_list.Keys.CopyTo(keys_t, 0);
 			foreach (int tempKey in keys_t) {
@@ -1373,7 +1373,7 @@ public class FunctionScript {
 				}
 			}
 			
-		} else if ((int)equip_mode == 2) {//オプション
+		} else if (equip_mode == 2) {//オプション
 			int[] keys_t = new int[ DOS.barrage_weapon_list.Count ];
 			DOS.barrage_weapon_list.Keys.CopyTo(keys_t, 0);
 			foreach (int tempKey in keys_t) {
