@@ -109,7 +109,7 @@ public class EarthItemScript : MonoBehaviour {
 		for(int i = 0; i < 150; i++) {
 			back_speed = 1f;
 			GameObject BackItemObj = null;
-			BackItemObj = Instantiate (BackItem, new Vector3(transformParm.position.x, transformParm.position.y, transformParm.position.z), Quaternion.identity) as GameObject;
+			BackItemObj = Instantiate (BackItem, new Vector3(transformParm.position.x, transformParm.position.y, transformParm.position.z), Quaternion.identity);
 			EarthItemScript eis = BackItemObj.GetComponent<EarthItemScript>();
 			eis.transform.SetParent( transform.parent );
 			eis.FireOutStart( r, 70f);

@@ -450,23 +450,23 @@ public class EarthScript : MonoBehaviour {
 		
 	public void outBackItem (int backitem_no) {
 		
-		float random_x = UnityEngine.Random.Range (0.0f, (float)Screen.width);
+		float random_x = UnityEngine.Random.Range (0.0f, Screen.width);
 		GameObject obj = null;
 
 		// Spawned at the top edge at a random x; the item moves itself from there.
-		obj = (GameObject)Instantiate (BackItem, new Vector3 (random_x, Screen.height, this.transform.position.z), Quaternion.identity);
+		obj = Instantiate (BackItem, new Vector3 (random_x, Screen.height, this.transform.position.z), Quaternion.identity);
 		EarthItemScript eis = obj.GetComponent<EarthItemScript> ();
 		eis.transform.SetParent (this.transform);
 		eis.BackStart (backitem_no, 56f);
 	}
 	public void outHumans (int human_level) {
 
-		float random_x = UnityEngine.Random.Range (0.0f, (float)Screen.width);
+		float random_x = UnityEngine.Random.Range (0.0f, Screen.width);
 		// People only appear in the lower half of the screen.
-		float random_y = UnityEngine.Random.Range (0.0f, (float)(Screen.height/2));
+		float random_y = UnityEngine.Random.Range (0.0f, Screen.height/2);
 		GameObject obj = null;
 
-		obj = (GameObject)Instantiate (HumanItem, new Vector3 (random_x, random_y, this.transform.position.z), Quaternion.identity);
+		obj = Instantiate (HumanItem, new Vector3 (random_x, random_y, this.transform.position.z), Quaternion.identity);
 		HumansScript hs = obj.GetComponent<HumansScript> ();
 		hs.transform.SetParent (this.transform);
 		hs.humanStart (human_level);
@@ -499,11 +499,11 @@ public class EarthScript : MonoBehaviour {
 
 	public void outFireWorks (int fireworks_no ) {
 				
-		float random_x = UnityEngine.Random.Range (0.0f, (float)Screen.width);
+		float random_x = UnityEngine.Random.Range (0.0f, Screen.width);
 		GameObject obj = null;
 
 		// Fireworks start from the bottom edge and burst between 100 and 250 units high.
-		obj = (GameObject)Instantiate (BackItem, new Vector3 (random_x, 0.0f, this.transform.position.z), Quaternion.identity);
+		obj = Instantiate (BackItem, new Vector3 (random_x, 0.0f, this.transform.position.z), Quaternion.identity);
 		EarthItemScript eis = obj.GetComponent<EarthItemScript> ();
 		eis.transform.SetParent (this.transform);
 
