@@ -107,7 +107,7 @@ public class SettingScript2 : MonoBehaviour {
 				
 				// The button is shown only if a currency is already negative; otherwise it stays
 				// hidden for the whole visit.
-				if((ObscuredInt)DOS.gold < 0 || (int)DOS.resource < 0 || (int)DOS.population < 0) {
+				if(DOS.gold < 0 || (int)DOS.resource < 0 || (int)DOS.population < 0) {
 					MinusClearButton.gameObject.SetActive(true);
 				}
 			}
@@ -240,7 +240,7 @@ public class SettingScript2 : MonoBehaviour {
 			
 			if(minus_clearOkNum >= minus_clear_max_num) {
 				// Each field is clamped on its own, so non-negative values stay as they are.
-				if((ObscuredInt)DOS.gold < 0) {
+				if(DOS.gold < 0) {
 					DOS.gold = 0;
 				}
 				if((int)DOS.population < 0) {
