@@ -435,7 +435,6 @@ public class EarthCloudScript : MonoBehaviour
         error = -1;
         CloudDataScript CDS = new CloudDataScript();
         CDS.dataSet();
-        string serialisedItemJson = JsonUtility.ToJson(CDS);
         Dictionary<string, string> post = new Dictionary<string, string>();
         post.Add("pass" ,CommonData.server_angou);
         post.Add("demo" ,string.Empty);

@@ -767,7 +767,6 @@ public class FunctionScript {
 			string[] ship_type_array = new string[99];
 			ship_type_array = PlayerData.ship_type_data[i];
 			int play_shiptype_id = int.Parse(ship_type_array[0]);//船種の変数ID3
-			int ship_type_max =int.Parse(ship_type_array[1]);//同時提携のみ２とかになる際の変数
 
 			for(int j = 0; j < PlayerData.player_data.Length; j++) {//所持艦の種類数分ループ
 				string[] player_class_array = new string[99];
