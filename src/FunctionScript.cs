@@ -30,37 +30,29 @@ public class FunctionScript {
 
 	public static float getJobBonusF(int job_exp, float value, int per) {
 		int job_level = getJobLevel(job_exp);
-		float bonus_value = 0.0f;
 
 
 		// Returns only the added part, value * per * (level + 1) / 100. Value 100, per 10 at level
 		// 2 gives 30.
-		bonus_value = value * (1.0f + (per * (job_level + 1)) / 100.0f ) - value;
-		return bonus_value;
+		return value * (1.0f + (per * (job_level + 1)) / 100.0f ) - value;
 	}
 
 	//開発地最大人口増加
 	public static int getEarhLevelPop(int earth_level) {
-		int ret = 0;
 		// Level 3 gives 15 + 15 * 9 = 150.
-		ret = 15 + 15 * (earth_level * earth_level);
-		return ret;
+		return 15 + 15 * (earth_level * earth_level);
 	}
 	//開発地人材生成量増加
 	public static int getEarhLevelGold(int earth_level) {
-		int ret = 0;
 
 		// Level 3 gives 25 + 25 * 9 = 250.
-		ret = 25 + 25 * (earth_level * earth_level);
-		return ret;
+		return 25 + 25 * (earth_level * earth_level);
 	}
 
 	//ステータスレベルチェック
 	public static long getStatusLevelUpCheck(int status_level) {
-		long ret = 0;
 		// The square is formed in int before it widens to long. Level 5 gives 10 + 250 = 260.
-		ret = 10L + 10L * (status_level * status_level);
-		return ret;
+		return 10L + 10L * (status_level * status_level);
 	}
 
 	//最大重量取得
@@ -207,10 +199,8 @@ public class FunctionScript {
 
 
 	public static float getEarthLevelReduceCost(int eath_level) {
-		float ret = 0;
 		// Each earth level removes 0.2%; level 50 removes 10%.
-		ret = eath_level * 0.2f;
-		return ret;
+		return eath_level * 0.2f;
 	}
 
 
@@ -356,7 +346,6 @@ public class FunctionScript {
 
 	//年月日を整数にする
 	public static int getIntYYYYMMDD( int year, int month, int date ) {
-		int ret = 0;
 		// Returns -1 for a negative year or a non-positive month or day. Year 0 drops the year
 		// digits, so (0, 3, 5) gives 305 and (12, 3, 5) gives 120305.
 		if(year < 0 || month <= 0 || date <= 0) {
@@ -378,9 +367,7 @@ public class FunctionScript {
 		} else {
 			date_d = "0" + date.ToString();
 		}
-		ret = int.Parse(year_y + month_m + date_d);
-		
-		return ret;
+		return int.Parse(year_y + month_m + date_d);
 	}
 
 	//ステータスポイント
@@ -439,34 +426,26 @@ public class FunctionScript {
 
 	//追加攻撃力計算
 	public static int getPlusPower(int attack_power, int weapon_level) {
-		int out_power = 0;
 		// Extra power grows linearly with weapon level, scaled by WeaponData.weapon_bai.
-		out_power = Mathf.CeilToInt( attack_power * WeaponData.weapon_bai * weapon_level );
-		return out_power;
+		return Mathf.CeilToInt( attack_power * WeaponData.weapon_bai * weapon_level );
 	}
 	
 	//敵の追加攻撃力計算
 	public static int getEnemyPlusPower(int attack_power, int weapon_level) {
-		int out_power = 0;
 		// At 0.5 per level, level 4 doubles the attack power. The armor bonus below uses the same
 		// rule.
-		out_power = Mathf.CeilToInt( attack_power * 0.5f * weapon_level );
-		return out_power;
+		return Mathf.CeilToInt( attack_power * 0.5f * weapon_level );
 	}
 
 	//敵の追加装甲力計算
 	public static int getEnemyArmorPlus(int max_armor, int level) {
-		int out_num = 0;
-		out_num = Mathf.CeilToInt( max_armor * 0.5f * level );
-		return out_num;
+		return Mathf.CeilToInt( max_armor * 0.5f * level );
 	}
 
 	//敵の追加得点計算
 	public static int getEnemyPointPlus(int point, int level) {
-		int out_num = 0;
 		// Level 10 adds 100% of the base point.
-		out_num = Mathf.CeilToInt( point * 0.1f * level );
-		return out_num;
+		return Mathf.CeilToInt( point * 0.1f * level );
 	}
 
 
@@ -642,8 +621,7 @@ public class FunctionScript {
 	public static int getJukuLvPer(DataObjectScript DOS, int point, int jukuren) {
 		int jukuLv = getJukuLv(DOS, jukuren);
 		// Point / 100 per proficiency level, rounded up. Point 50 at level 4 gives 2.
-		int plusValu = Mathf.CeilToInt( ((point /100.0f) *jukuLv) );
-		return plusValu;
+		return Mathf.CeilToInt( ((point /100.0f) *jukuLv) );
 	}
 
 	public static int getWeaponStatusLv(int level) {
@@ -1059,16 +1037,12 @@ public class FunctionScript {
 	
 	public static Aim getAIM() {
 		GameObject aim = GameObject.FindGameObjectWithTag("AIM");
-		Aim AIM = aim.GetComponent<Aim>();
-		
-		return AIM;
+		return aim.GetComponent<Aim>();
 	}
 	
 	public static StageCotrolScript getSCS() {
 		GameObject scs = GameObject.FindGameObjectWithTag("SCS");
-		StageCotrolScript SCS= scs.GetComponent<StageCotrolScript>();
-		
-		return SCS;
+		return scs.GetComponent<StageCotrolScript>();
 	}
 	
 	public static Pool[] getPool() {
