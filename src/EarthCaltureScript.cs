@@ -15,7 +15,7 @@ public class EarthCaltureScript : MonoBehaviour {
 	/// Starts at 999 so the first NextComment call sees a topic other than 1 and restarts the
 	/// dialogue at line 0.
 	/// </summary>
-	private int pre_commend_id=999;//会話番号
+	private int pre_comment_id=999;//会話番号
 	private Text levelText;
 	private Text upPerText;
 	private Text goldText;
@@ -144,7 +144,7 @@ public class EarthCaltureScript : MonoBehaviour {
     public void NextComment() {
             // Repeated presses step through group 1 and wrap to 0 past its last line; 1 is the
             // only value this class ever assigns, so this branch runs from the second press on.
-            if (pre_commend_id == 1)
+            if (pre_comment_id == 1)
             {
                 this.talk_no_1++;
                 if (NameData.CALTURE_COMMENT[1].Length <= this.talk_no_1)
@@ -155,7 +155,7 @@ public class EarthCaltureScript : MonoBehaviour {
             else
             {
                 talk_no_1 = 0;
-                pre_commend_id = 1;
+                pre_comment_id = 1;
             }
             dispComment(1, talk_no_1, true, string.Empty);
     }

@@ -18,7 +18,7 @@ public class EarthCloudScript : MonoBehaviour
     private Button nextCommentButton;
     private Text rankText;
     private Text remarkText;
-    private int pre_commend_id = 999; // 前回のTALKID
+    private int pre_comment_id = 999; // 前回のTALKID
     private Image infoPanel;
     private string rank_data = "0/0";
     private ScrollRect sr;
@@ -339,7 +339,7 @@ public class EarthCloudScript : MonoBehaviour
     public void NextComment()
     {
         movie_id = 0;
-        if(pre_commend_id == 2)
+        if(pre_comment_id == 2)
         {
             talk_no_1++;
             if(NameData.CLOUD_COMMENT[0].Length <= talk_no_1)
@@ -348,7 +348,7 @@ public class EarthCloudScript : MonoBehaviour
             }
         } else {
             talk_no_1 = 0;
-            pre_commend_id = 2;
+            pre_comment_id = 2;
         }
         dispComment(0,talk_no_1, false);
     }

@@ -18,13 +18,13 @@ public class EarthHQ : MonoBehaviour {
 	private Text jobSP;
 	/// <summary>
 	/// This is the position within HQ_COMMENT group 1, and it is only meaningful while
-	/// pre_commend_id is 1.
+	/// pre_comment_id is 1.
 	/// </summary>
 	private int talk_no_1;
 
 	private Text EarthHQTitle;
 	private Text UpButton;
-	private int pre_commend_id = 999;
+	private int pre_comment_id = 999;
 
 	private Button nextCommentButton;
 	
@@ -141,14 +141,14 @@ public class EarthHQ : MonoBehaviour {
 	/// 次のコメントを表示します
 	/// </summary>
 	public void NextComment() {
-		if (pre_commend_id == 1) {
+		if (pre_comment_id == 1) {
 			talk_no_1 += 1;
 			if(NameData.HQ_COMMENT[1].Length <= talk_no_1) {
 				talk_no_1 = 0;
 			}
 		} else {
 			talk_no_1 = 0;
-			pre_commend_id = 1;
+			pre_comment_id = 1;
 		}
 
 		dispComment (1, talk_no_1, false);

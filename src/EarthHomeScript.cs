@@ -7,7 +7,7 @@ using CodeStage.AntiCheat.ObscuredTypes;
 public class EarthHomeScript : MonoBehaviour {
 	DataObjectScript DOS;
 	Text commentText;
-	int pre_commend_id = 999;
+	int pre_comment_id = 999;
 	int talk_no_1;
 	bool isClearOK;
 	Text maxChipText;
@@ -455,14 +455,14 @@ public class EarthHomeScript : MonoBehaviour {
 	/// </summary>
 	public void NextComment() {
 		isClearOK = false;
-		if(pre_commend_id == 2) {
+		if(pre_comment_id == 2) {
 			talk_no_1++;
 			if(NameData.HOME_COMMENT[2].Length <= talk_no_1) {
 				talk_no_1 = 0;
 			}
 		} else {
 			talk_no_1 = 0;
-			pre_commend_id = 2;
+			pre_comment_id = 2;
 		}
 		dispComment (2, talk_no_1, false);
 	}
@@ -477,7 +477,7 @@ public class EarthHomeScript : MonoBehaviour {
 	/// for HOME_COMMENT.
 	/// </summary>
 	public void dispComment(int comment_id, int comment_num, bool hasNext) {
-		pre_commend_id = comment_id;
+		pre_comment_id = comment_id;
 		commentText.text = NameData.HOME_COMMENT [comment_id][comment_num];
 	}
 

@@ -17,7 +17,7 @@ public class EarthLib : MonoBehaviour {
 	/// <summary>
 	/// 999 matches no comment group, so the first NextComment press starts group 1 at line 0.
 	/// </summary>
-	private int pre_commend_id = 999;
+	private int pre_comment_id = 999;
 
 private Button nextCommentButton;
 	private Image infoPanel;
@@ -184,7 +184,7 @@ private Button nextCommentButton;
 	/// forward and wrap to 0 at the end of the group.
 	/// </summary>
 	public void NextComment() {
-		if (pre_commend_id == 1) {
+		if (pre_comment_id == 1) {
 			talk_no_1++;
 			if (NameData.LIB_COMMENT[1].Length <= talk_no_1) {
 				talk_no_1 = 0;
@@ -192,7 +192,7 @@ private Button nextCommentButton;
 		}
 		else {
 			talk_no_1 = 0;
-			pre_commend_id = 1;
+			pre_comment_id = 1;
 		}
 		dispComment(1, talk_no_1, true);
 	}
@@ -244,7 +244,7 @@ private Button nextCommentButton;
 	/// hasNext is not used. comment_num must be a valid index into the chosen group.
 	/// </summary>
 	public void dispComment(int comment_id, int comment_num, bool hasNext) {
-		pre_commend_id = comment_id;
+		pre_comment_id = comment_id;
 		commentText.text = NameData.LIB_COMMENT[comment_id][comment_num];
 	}
 

@@ -11,7 +11,7 @@ public class EathOsacoleScript : MonoBehaviour {
 	/// <summary>
 	/// 999 stands for no topic yet, so the first setComment always starts again at line 0.
 	/// </summary>
-	private int pre_commend_id = 999;
+	private int pre_comment_id = 999;
 	private int talk_no_1 = 0;
 
 	private Text Earth0Title;
@@ -99,14 +99,14 @@ public class EathOsacoleScript : MonoBehaviour {
 	public void setComment(int comment_id) {
 		// Tapping the same topic again moves to its next line and wraps at the end; a new topic
 		// starts at line 0.
-		if(pre_commend_id == comment_id) {
+		if(pre_comment_id == comment_id) {
 			talk_no_1 ++;
 			if(NameData.OSACOLE_COMMENT[comment_id].Length <= talk_no_1) {
 				talk_no_1 = 0;
 			}
 		} else {
 			talk_no_1 = 0;
-			pre_commend_id = comment_id;
+			pre_comment_id = comment_id;
 		}
 		dispComment(comment_id, talk_no_1, false);
 
@@ -116,14 +116,14 @@ public class EathOsacoleScript : MonoBehaviour {
 	/// Same as setComment(1), with the topic fixed to 1.
 	/// </summary>
 	public void NextComment() {
-		if(pre_commend_id == 1) {
+		if(pre_comment_id == 1) {
 			talk_no_1 ++;
 			if(NameData.OSACOLE_COMMENT[1].Length <= talk_no_1) {
 				talk_no_1 = 0;
 			}
 		} else {
 			talk_no_1 = 0;
-			pre_commend_id = 1;
+			pre_comment_id = 1;
 		}
 		dispComment(1, talk_no_1, true);
 	}
