@@ -62,7 +62,7 @@ public class EarthScript : MonoBehaviour {
 	/// Cap on player-launched fireworks alive at once; fireworks_num goes up on launch and back
 	/// down through fireWorksMinus.
 	/// </summary>
-	int fireworks_num_mux = 4;
+	int fireworks_num_max = 4;
 
 	float fireworks_sporn_time = 2.5f;
 	float fireworksintervalTime = 2.5f;
@@ -476,7 +476,7 @@ public class EarthScript : MonoBehaviour {
 		
 		// Costs 1 gold. There is a 20% chance (rp 0-19 out of 0-99) of one more person below
 		// people_max, and it is saved at once.
-		if(DOS.gold > 0 && fireworks_num < fireworks_num_mux ) {
+		if(DOS.gold > 0 && fireworks_num < fireworks_num_max ) {
 			this.fireworks_num ++;
 
 			DOS.gold --;
@@ -512,7 +512,7 @@ public class EarthScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Called when a player firework ends, which frees a slot under fireworks_num_mux.
+	/// Called when a player firework ends, which frees a slot under fireworks_num_max.
 	/// </summary>
 	public void fireWorksMinus( ) {
 		this.fireworks_num --;
