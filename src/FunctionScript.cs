@@ -173,10 +173,10 @@ public class FunctionScript {
 
 		out_gold = Mathf.FloorToInt( out_gold - ( out_gold * (getEarthLevelReduceCost(eath_level) / 100.0f) ) );
 
-		int min_meal = Mathf.FloorToInt( (devGold / 100) ); //最低価格
+		int min_price = Mathf.FloorToInt( (devGold / 100) ); //最低価格
 		// The floor of 10 is checked only when the price has already dropped below devGold / 100.
-		if(out_gold < min_meal) {
-			out_gold = min_meal;
+		if(out_gold < min_price) {
+			out_gold = min_price;
 			if(out_gold < 10) {
 				out_gold = 10;
 			}
