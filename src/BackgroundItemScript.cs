@@ -52,7 +52,7 @@ public class BackgroundItemScript : MonoBehaviour, IUpdatable
 
 		back_data = StageData.backitem_data[back_no];
 
-		int back_boj_no = int.Parse(back_data[1]);
+		int back_obj_no = int.Parse(back_data[1]);
 
 		//横方向のスピード
 		right_speed=float.Parse(back_data[2])*-20;
@@ -73,7 +73,7 @@ public class BackgroundItemScript : MonoBehaviour, IUpdatable
 		MainSpriteRenderer = gameObject.GetComponent<SpriteRenderer>();
 
 		//画像のリフレッシュ
-		MainSpriteRenderer.sprite = BackItemSpriteArray[back_boj_no];
+		MainSpriteRenderer.sprite = BackItemSpriteArray[back_obj_no];
 
 		//大きさ渡す
 		float back_size = 1.0f;
