@@ -2,7 +2,7 @@ using System.Linq;
 
 /// <summary>
 /// Static tables of the military classes (ranks) and the jobs, shared by every caller; all values
-/// are stored as strings. The original rows are lost: these are placeholder rows, 10 classes and
+/// are stored as strings. The rows are placeholders: 10 classes and
 /// 20 jobs (DOS.status_list is keyed by job id, up to 19).
 /// </summary>
 public static class JobClassData

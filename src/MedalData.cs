@@ -2,7 +2,7 @@ using System.Linq;
 
 /// <summary>
 /// Static table of medals (titles), shared by every caller; all values are stored as strings. The
-/// original rows are lost: these are placeholder rows, one per medal id 0 to 71 that
+/// rows are placeholders, one per medal id 0 to 71 that
 /// FunctionScript.setMedals awards.
 /// </summary>
 public static class MedalData

@@ -1,5 +1,5 @@
-// Stand-in for UnityEngine.SceneManagement: LoadScene reads Scenes/<name>.txt next to the assemblies (the
-// plain layout format of the project's PLAN: one object a line, two spaces of indent per level, components
+// Stand-in for UnityEngine.SceneManagement: LoadScene reads Scenes/<name>.txt next to the assemblies (a
+// plain layout format: one object a line, two spaces of indent per level, components
 // in brackets with inspector values) and builds it at the start of the next frame. Objects kept with
 // DontDestroyOnLoad survive a single load; UnloadSceneAsync removes what an additive load built. A wrong type,
 // path or field fails with file and line.
