@@ -18,6 +18,8 @@ public class ScrollControllerCloud : MonoBehaviour {
 	{
 		foreach (Transform child in FindObjectOfType<EarthCloudScript> ().transform) {
 			if (child.name == "infoPanel") {
+				//child is your child transform
+				Image image1 = child.transform.gameObject.GetComponent<Image> ();
 			}
 		}
 	}
