@@ -30,7 +30,7 @@ public class EarthFactryScript : MonoBehaviour {
 	/// 999 means no comment group has been picked yet, so the first NextComment starts group 1 at
 	/// index 0.
 	/// </summary>
-	private int pre_commend_id = 999;
+	private int pre_comment_id = 999;
 
 
 	private Button nextCommentButton;
@@ -195,14 +195,14 @@ public class EarthFactryScript : MonoBehaviour {
 	public void NextComment() {
 		// Pressing again in group 1 moves forward and wraps to 0 after the last line; for example,
 		// with 3 lines the order is 0, 1, 2, 0.
-		if (pre_commend_id == 1) {
+		if (pre_comment_id == 1) {
 			talk_no_1 += 1;
 			if(NameData.FACTRY_COMMENT[1].Length <= talk_no_1) {
 				talk_no_1 = 0;
 			}
 		} else {
 			talk_no_1 = 0;
-			pre_commend_id = 1;
+			pre_comment_id = 1;
 		}
 
 		dispComment (1, talk_no_1, true);
