@@ -2,7 +2,7 @@ using System.Linq;
 
 /// <summary>
 /// Static table of enemy ships, shared by every caller; all values are stored as strings. The
-/// original rows are lost: these are placeholder rows, one per enemy number 0 to 407 that
+/// rows are placeholders, one per enemy number 0 to 407 that
 /// FunctionScript and the arena tables of BattleRankDataScript name (DOS.enemy_list is keyed by
 /// the row's position, which equals column 0).
 /// </summary>

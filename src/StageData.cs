@@ -3,7 +3,7 @@ using System.Linq;
 /// <summary>
 /// The battle stage's bounds and scroll speeds, and the area, stage and background-item tables,
 /// shared by every caller; all table values are stored as strings and parsed by whoever reads them.
-/// The original rows are lost: these are placeholder rows, one per area id 0 to 49.
+/// The rows are placeholders, one per area id 0 to 49.
 /// </summary>
 public static class StageData
 {

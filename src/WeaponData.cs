@@ -2,8 +2,8 @@ using System.Linq;
 
 /// <summary>
 /// Static tables of the main, sub and barrage weapons, shared by every caller; all values are stored
-/// as strings and parsed by whoever reads them. The original rows are lost: these are placeholder
-/// rows, one per id the ship and enemy tables name (main 0-154, sub 0-111, barrage 0-64), with
+/// as strings and parsed by whoever reads them. The rows are placeholders,
+/// one per id the ship and enemy tables name (main 0-154, sub 0-111, barrage 0-64), with
 /// stats that grow with the id.
 /// </summary>
 public static class WeaponData
