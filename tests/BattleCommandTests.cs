@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The battle command overlay (BattleCommandScript over the Battle scene), issue 19.
+// The battle command overlay (BattleCommandScript over the Battle scene).
 public class BattleCommandTests
 {
 	const string P = "BattleCommand/BattleCommandPanel/";

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-// The battle (issue 18): the jobs of the battle screen through the Battle scene as the host loads it.
+// The battle: the jobs of the battle screen through the Battle scene as the host loads it.
 public class BattleTests
 {
 	static PlayerShip Player() => Object.FindObjectOfType<PlayerShip>();

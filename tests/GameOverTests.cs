@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Game over (GameOverScript with the nend interstitial), ending (Ending1Script) and help (HelpScript), issue 20.
+// Game over (GameOverScript with the nend interstitial), ending (Ending1Script) and help (HelpScript).
 public class GameOverTests
 {
 	[Fact]
