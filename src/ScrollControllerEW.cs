@@ -110,7 +110,7 @@ public class ScrollControllerEW : MonoBehaviour {
 		string item_text4 = NameData.EQUIP_NAME[17]+float.Parse(weapon_data[StashScene.WEAPON_BASE_INTERVAL])*
 			float.Parse(weapon_data[StashScene.WEAPON_SPEED]);
 		string item_text7 = NameData.EQUIP_NAME[9]+int.Parse(weapon_data[StashScene.WEAPON_BULLET_NUM]);
-		string item_text8 = NameData.EQUIP_NAME[11]+int.Parse(weapon_data[StashScene.WEAPON_COOL_DOWN]);
+		string item_text8 = NameData.EQUIP_NAME[11]+int.Parse(weapon_data[StashScene.WEAPON_WEIGHT]);
 		// Reads column 9 directly rather than through a StashScene constant.
 		string item_text5 = NameData.EQUIP_NAME[7]+float.Parse(weapon_data[9]);
 		// The weapon number is kept as text in the row so the select button's handler can read it

@@ -11,5 +11,5 @@ public static class StashScene
 	public const int WEAPON_BASE_POWER = 6;		//威力
 	public const int WEAPON_BULLET_NUM = 11;	//発射数
 	public const int WEAPON_TYPE = 14;			//武器タイプ
-	public const int WEAPON_COOL_DOWN = 15;		//重量
+	public const int WEAPON_WEIGHT = 15;			//重量
 }
